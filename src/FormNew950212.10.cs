@@ -659,7 +659,7 @@ namespace stockChartUser
 
             try
             {
-                this.DAYSHIFT = 0;
+                DAYSHIFT = 0;
 
                 // Slot 0 of each record is compared with the date text. The scan goes from the
                 // newest record backward. DAYSHIFT ends as the number of records skipped, so a
@@ -674,7 +674,7 @@ namespace stockChartUser
                         break;
                     }
                     index = index - NEXT;
-                    this.DAYSHIFT++;
+                    DAYSHIFT++;
                 }
 
                 if (re)

@@ -184,7 +184,7 @@ namespace stockChartUser
 
         private void menuItem217_Click(object sender, EventArgs e)
         {
-            FormNew windows = new FormNew(userName, endDate, YEAR, MONTH, DAY, dataPath);
+            FormNew950212 windows = new FormNew950212(userName, endDate, YEAR, MONTH, DAY, dataPath);
             windows.Show();
         }
 
@@ -651,15 +651,15 @@ namespace stockChartUser
         /// </summary>
         private void menuItem240_Click(object sender, EventArgs e)
         {
-            if (this.IF_CAN_DRAW_HIGH_LOW_FOR_RED_GREEN_LINE)
+            if (IF_CAN_DRAW_HIGH_LOW_FOR_RED_GREEN_LINE)
             {
-                this.IF_CAN_DRAW_HIGH_LOW_FOR_RED_GREEN_LINE = false;
+                IF_CAN_DRAW_HIGH_LOW_FOR_RED_GREEN_LINE = false;
                 this.menuItem240.Checked = false;
                 writeRegistyKey("showhighlow", "2");
             }
             else
             {
-                this.IF_CAN_DRAW_HIGH_LOW_FOR_RED_GREEN_LINE = true;
+                IF_CAN_DRAW_HIGH_LOW_FOR_RED_GREEN_LINE = true;
                 this.menuItem240.Checked = true;
                 writeRegistyKey("showhighlow", "1");
             }

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Data.Odbc;
 using Microsoft.Win32;
-using iop;
-using GeneralUsage;
 using System.Linq;
 
 

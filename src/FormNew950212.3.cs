@@ -28,7 +28,7 @@ namespace stockChartUser {
             yCount = y.Length - NEXT - DAYSHIFT * NEXT;
 
             //============default: current stockNo====================
-            showRecommend_OLD();
+            showRecommend_OLD_NEW();
 
             //============1MIN&5MIN====================
             try {

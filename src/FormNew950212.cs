@@ -51,10 +51,10 @@ namespace stockChartUser
             long[] longResult = null;
             if (menuItem4.Checked)
             {
-                FileInfo fi = new FileInfo("data\\fast\\IDXWT.dat");
+                FileInfo fi = new FileInfo("data/fast/IDXWT.dat");
                 if (fi.Exists)
                 {
-                    long[] tempAry = readLongFile("data\\fast\\IDXWT.dat");
+                    long[] tempAry = readLongFile("data/fast/IDXWT.dat");
                                         
                     // Records in this file are six longs, so this reads field 4 of the last record
                     // and of the one before; the difference is the latest index change.
@@ -86,10 +86,10 @@ namespace stockChartUser
                 {
                     // With 5-minute data, a missing file returns early and clears the panels only
                     // when the data is not 1-minute data.
-                    FileInfo rightFile = new FileInfo("data\\MIN5\\LONG\\" + num + ".dat");
+                    FileInfo rightFile = new FileInfo("data/MIN5/LONG/" + num + ".dat");
                     if (rightFile.Exists)
                     {
-                        longResult = readLongFile("data\\MIN5\\LONG\\" + num + ".dat");
+                        longResult = readLongFile("data/MIN5/LONG/" + num + ".dat");
                     }
                     else
                     {
@@ -102,10 +102,10 @@ namespace stockChartUser
                 }
                 else if (menuItem23.Checked)
                 {
-                    FileInfo rightFile = new FileInfo("data\\MIN5\\" + num + ".dat");
+                    FileInfo rightFile = new FileInfo("data/MIN5/" + num + ".dat");
                     if (rightFile.Exists)
                     {
-                        longResult = readLongFile("data\\MIN5\\" + num + ".dat");
+                        longResult = readLongFile("data/MIN5/" + num + ".dat");
                     }
                     else
                     {
@@ -126,7 +126,7 @@ namespace stockChartUser
                     // The long history is shifted back by shift_Nday before the shorter one-day
                     // file is merged into it.
                     longResult = back_NDay_6(longResult, shift_Nday);
-                    long[] oneDayData = readLongFile("data\\" + num + ".dat");
+                    long[] oneDayData = readLongFile("data/" + num + ".dat");
                     combineLongAndShortData(oneDayData, longResult);
                 }
                 else

@@ -1,0 +1,53 @@
+namespace stockChartUser
+{
+    using System;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    public partial class FormNew950212 : Form
+    {
+        /// <summary>
+        /// 載入目前群組的自選股到 comboBox4。
+        /// </summary>
+        private void loadUserStock()
+        {
+            // 群組值為股票代號以 ';' 連接（與 userStockModeName 同樣寫法），"0" 表示空群組。
+            comboBox4.Items.Clear();
+            string strRead = getRegistyKey(userStockStirng_registkey[userStock_INDEX]);
+            if (strRead == null || strRead == "0")
+            {
+                return;
+            }
+            string[] parts = strRead.Split(';');
+            for (int i = 0; i < parts.Length; i++)
+            {
+                if (parts[i] != "")
+                {
+                    string stockNAME = findStockName(stockNameData, parts[i]);
+                    comboBox4.Items.Add(stockNAME != null ? stockNAME : parts[i]);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 依 discuzWindowSIZE 重設內嵌聊天室：載入聊天室網頁並重新排版。
+        /// </summary>
+        private void resetDiscusWindows_webBrowse()
+        {
+            try
+            {
+                webBrowser1.ScriptErrorsSuppressed = true;
+                if (if_SEE_CHAT_only == true)
+                {
+                    webBrowser1.Navigate("http://chat-mirror.example/talk/chat1/chatroom_stock_up_for_only_show.asp?apsName=" + userName);
+                }
+                else
+                {
+                    webBrowser1.Navigate("http://www.chartportal.example/talk/chat1/chalogin.asp?apsName=" + userName);
+                }
+            }
+            catch (Exception e1) { }
+            setSize();
+        }
+    }
+}
