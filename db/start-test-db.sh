@@ -1,5 +1,5 @@
 #!/bin/sh
-# 測試用的拋棄式 PostgreSQL：127.0.0.1:55432，資料庫 stock，載入 db/schema.sql 與 data/sample.sql（若有）。
+# 測試用的拋棄式 PostgreSQL：127.0.0.1:55432，資料庫 stock，載入 db/schema.sql 與範例資料列 $SAMPLE_SQL（預設 data/sample.sql，若有）。
 # 用法：db/start-test-db.sh（啟動；已在執行則不動作）、db/start-test-db.sh stop（停止並刪除叢集）。
 set -e
 cd "$(dirname "$0")/.."
@@ -28,6 +28,7 @@ as_pg "$PGBIN/pg_ctl" -D "$PGDIR/data" -l "$PGDIR/server.log" -w \
     -o "-p $PORT -c listen_addresses=127.0.0.1 -k $PGDIR" start >/dev/null
 as_pg "$PGBIN/createdb" -h 127.0.0.1 -p $PORT -U postgres stock
 psql -q -X -v ON_ERROR_STOP=1 -h 127.0.0.1 -p $PORT -U postgres -d stock -f db/schema.sql >/dev/null
-if [ -f data/sample.sql ]; then
-    psql -q -X -v ON_ERROR_STOP=1 -h 127.0.0.1 -p $PORT -U postgres -d stock -f data/sample.sql >/dev/null
+SAMPLE=${SAMPLE_SQL:-data/sample.sql}
+if [ -f "$SAMPLE" ]; then
+    psql -q -X -v ON_ERROR_STOP=1 -h 127.0.0.1 -p $PORT -U postgres -d stock -f "$SAMPLE" >/dev/null
 fi

@@ -53,7 +53,6 @@ namespace stockChartUser
                 if (this.Size.Height > 200)
                 {
                     canMouseMove = false;
-                    resetCoordinate();
                     loadPer();
                     // The 50 is a margin, and groupBox3 is kept out of the usable width. The
                     // returns stop layout when nothing would fit, which avoids zero or negative
@@ -376,6 +375,7 @@ namespace stockChartUser
                     panel6.SetBounds(panel1.Bounds.X, this.panel4.Bounds.Y + this.panel4.Height, panel1.Width, panel6.Height);
                     panelHeight = panel1.Height;
                     panelWidth = panel1.Width;
+                    resetCoordinate();
                     // The back buffers are rebuilt at the new panel size on every layout. Bitmap
                     // throws on a zero or negative size, and the catch would then end layout
                     // early.

@@ -2143,7 +2143,7 @@ namespace stockChartUser
             this.label12.ForeColor = System.Drawing.Color.Yellow;
             this.label12.Location = new System.Drawing.Point(560, 70);
             this.label12.Name = "label12";
-            this.label12.Size = new System.Drawing.Size(160, 48);
+            this.label12.Size = new System.Drawing.Size(160, 80);
             this.label12.Text = "";
             this.label12.Visible = false;
             // 
@@ -2865,13 +2865,14 @@ namespace stockChartUser
             this.label17.Location = new System.Drawing.Point(730, 60);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(70, 16);
-            this.label17.Text = "資料日期";
+            this.label17.AutoSize = true;
+            this.label17.Text = "";
             // 
             // label183
             // 
             this.label183.Location = new System.Drawing.Point(800, 60);
             this.label183.Name = "label183";
-            this.label183.Size = new System.Drawing.Size(120, 16);
+            this.label183.Size = new System.Drawing.Size(180, 32);
             this.label183.Text = "";
             // 
             // label58

@@ -18,6 +18,8 @@ namespace stockChartUser
             this.DAY = DAY;
             this.dataPath = dataPath;
             InitializeComponent();
+            loadPer();
+            restoreSettings();
         }
 
         // 記錄格式：記憶體中每筆 NEXT 個 long，檔案中每筆 6 個 long

@@ -30,24 +30,11 @@ namespace stockChartUser
         }
 
         /// <summary>
-        /// 依 discuzWindowSIZE 重設內嵌聊天室：載入聊天室網頁並重新排版。
+        /// 依 discuzWindowSIZE 重設內嵌聊天室：與 menuItem166 相同，載入聊天室網頁並重新排版。
         /// </summary>
         private void resetDiscusWindows_webBrowse()
         {
-            try
-            {
-                webBrowser1.ScriptErrorsSuppressed = true;
-                if (if_SEE_CHAT_only == true)
-                {
-                    webBrowser1.Navigate("http://chat-mirror.example/talk/chat1/chatroom_stock_up_for_only_show.asp?apsName=" + userName);
-                }
-                else
-                {
-                    webBrowser1.Navigate("http://www.chartportal.example/talk/chat1/chalogin.asp?apsName=" + userName);
-                }
-            }
-            catch (Exception e1) { }
-            setSize();
+            menuItem166.PerformClick();
         }
     }
 }

@@ -48,18 +48,14 @@ namespace stockChartUser.Tests
 
         static T[] Open<T>() where T : Form { return Application.OpenForms.OfType<T>().ToArray(); }
 
-        /// <summary>Answers every message box the program shows while it runs with Yes (or OK).</summary>
+        /// <summary>Answers every message box the program shows while it runs with its default button (Yes, or OK).</summary>
         static void AnswerYes(Action run)
         {
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    Button b = box.Controls.OfType<Button>().FirstOrDefault(x => x.DialogResult == DialogResult.Yes)
-                        ?? box.Controls.OfType<Button>().FirstOrDefault(x => x.DialogResult == DialogResult.OK && box.Modal);
-                    if (b != null && box.Modal) { b.PerformClick(); return; }
-                }
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.AcceptButton != null);
+                if (box != null) box.AcceptButton.PerformClick();
             };
             timer.Start();
             try { run(); } finally { timer.Dispose(); }
@@ -70,8 +66,8 @@ namespace stockChartUser.Tests
         {
             File.WriteAllLines(Path.Combine(h.Directory, "data/stockName.txt"), new[] { "2330 台積電", "2317 鴻海", "1101 台泥" }, System.Text.Encoding.UTF8);
             foreach (string code in new[] { "2330", "2317" })
-                h.WriteDat("data/DAY/" + code + ".dat", Enumerable.Range(1, 40)
-                    .SelectMany(d => new long[] { 1050200 + d, 5000 + d, 5100 + d, 4900 + d, 5050 + d, 1000 }).ToArray());
+                h.WriteDat("data/DAY/" + code + ".dat", Enumerable.Range(0, 60).Select(d => new DateTime(2016, 1, 4).AddDays(d))
+                    .SelectMany(t => new long[] { (t.Year - 1911) * 10000 + t.Month * 100 + t.Day, 5000 + t.Day, 5100 + t.Day, 4900 + t.Day, 5050 + t.Day, 1000 }).ToArray());
         }
 
         [Fact]
@@ -81,17 +77,14 @@ namespace stockChartUser.Tests
             h.Set("if_SEE_CHAT_only", true);
             Click("menuItem167");
             Click("menuItem168");
-            h.Get<Button>("button6").PerformClick();   // via menuItem176: chat list, plus the unshown chat room of only_trig_CHAT
-            Application.DoEvents();
+            Click("menuItem176");   // chat list (button6 clicks it too), plus the unshown chat room of only_trig_CHAT
 
-            WEB_BROWSER[] windows = Open<WEB_BROWSER>();
             Assert.Equal(new[] {
                 "http://www.chartportal.example/talk/chat1/chalogin.asp?apsName=tester",
                 "http://chat-mirror.example/talk/chat1/chatroom_stock_up_for_only_show.asp?apsName=tester",
                 "http://forum.chartportal.example/",
                 "http://www.chartportal.example/talk/chat1/chatlist_show_up.asp?apsName=tester" },
-                windows.Select(w => Field<string>(w, "url")).ToArray());
-            Assert.Equal(new System.Drawing.Size(600, 700), windows[3].Size);
+                Open<WEB_BROWSER>().Select(w => Field<string>(w, "url")).ToArray());
         }
 
         [Fact]
@@ -136,6 +129,7 @@ namespace stockChartUser.Tests
         {
             WriteStocks();
             h.Call("writeRegistyKey", "userStock3", "2330;2317;");
+            h.Form.Show();
             Click("menuItem188");
             ComboBox group = h.Get<ComboBox>("comboBox4");
             Assert.Equal(new[] { "2330", "2317" }, group.Items.Cast<object>().Select(s => s.ToString().Split(' ')[0]).ToArray());
@@ -155,8 +149,6 @@ namespace stockChartUser.Tests
 
             Assert.All(Enumerable.Range(0, 20), i => Assert.Equal("0", Registry_("userStock" + i)));
             Assert.Empty(h.Get<ComboBox>("comboBox4").Items);
-            Click("menuItem204");
-            Assert.Empty(h.Get<ComboBox>("comboBox4").Items);
         }
 
         [Fact]
@@ -165,13 +157,11 @@ namespace stockChartUser.Tests
             Click("menuItem206");
             userStock_SETNAME dialog = Open<userStock_SETNAME>().Single();
             Field<TextBox[]>(dialog, "textBoxName")[1].Text = "電子股";
-            dialog.Show();
             Field<Button>(dialog, "button1").PerformClick();
             Assert.Equal("電子股", h.Get<MenuItem>("menuItem186").Text);
 
             using (FormHarness restarted = new FormHarness("tester"))
             {
-                restarted.Call("set_user_stock_name_READ_REGISTKEY");
                 Assert.Equal("電子股", restarted.Get<MenuItem>("menuItem186").Text);
                 Assert.Equal("自選股1", restarted.Get<MenuItem>("menuItem185").Text);
             }

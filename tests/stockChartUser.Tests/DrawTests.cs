@@ -1,0 +1,209 @@
+namespace stockChartUser.Tests
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Drawing;
+    using System.Linq;
+    using System.Windows.Forms;
+    using Xunit;
+
+    /// <summary>Coordinates, price texts, header, crosshair, candles and grids (FormNew950212.Draw.cs).</summary>
+    public class DrawTests
+    {
+        const int NEXT = 7, OPEN = 1, HIGH = 2, LOW = 3, CLOSE = 4, AMOUNT = 5;
+
+        /// <summary>80 day bars of stock 1101 from 2016-01-04 on, written as data/DAY/1101.dat (6 longs a bar).</summary>
+        static long[][] WriteDayStock(FormHarness h)
+        {
+            List<long[]> bars = new List<long[]>();
+            DateTime day = new DateTime(2016, 1, 4);
+            long close = 5000;
+            for (int i = 0; i < 80; i++, day = day.AddDays(day.DayOfWeek == DayOfWeek.Friday ? 3 : 1))
+            {
+                long open = close;
+                close = 5000 + (long)(400 * Math.Sin(i / 6.0)) + i * 3;
+                long date = (day.Year - 1911) * 10000 + day.Month * 100 + day.Day;
+                bars.Add(new long[] { date, open, Math.Max(open, close) + 20, Math.Min(open, close) - 20, close, 1000 + i * 37 % 500 });
+            }
+            h.WriteDat("data/DAY/1101.dat", bars.SelectMany(b => b).ToArray());
+            return bars.ToArray();
+        }
+
+        static FormHarness LoadedStock(out long[][] bars)
+        {
+            FormHarness h = new FormHarness();
+            h.Set("DAYSHIFT", 0);
+            bars = WriteDayStock(h);
+            h.Form.Show();
+            h.Call("user_choose_stock_change_stock", "1101 台泥");
+            return h;
+        }
+
+        static string Price(long value) { return (value / 100) + "." + (value % 100).ToString("00"); }
+
+        [Fact]
+        public void PickingAStockPutsEveryCandleInsideItsPanel()
+        {
+            long[][] bars;
+            using (FormHarness h = LoadedStock(out bars))
+            {
+                int[] y = h.Get<int[]>("y");
+                int height = h.Get<int>("panelHeight"), width = h.Get<int>("panelWidth");
+                Assert.Equal(bars.Length * NEXT, y.Length);
+                for (int i = 0; i < bars.Length; i++)
+                {
+                    for (int slot = OPEN; slot <= CLOSE; slot++)
+                        Assert.InRange(y[i * NEXT + slot], 0, height);
+                    Assert.InRange(y[i * NEXT + AMOUNT], 0, h.Get<Panel>("panel4").Height);
+                    Assert.True(y[i * NEXT + HIGH] <= y[i * NEXT + LOW]);
+                }
+                // all 80 bars fit, so the axis spans the whole history
+                Assert.Equal(Price(bars.Max(b => b[HIGH])), h.Get<Label>("label13").Text);
+                Assert.Equal(Price(bars.Min(b => b[LOW])), h.Get<Label>("label16").Text);
+                Assert.InRange(h.Get<int[]>("yAvgSlow").Last(), 0, height);
+
+                // the newest candle is drawn red when it closes up, green when it closes down
+                long[] last = bars.Last();
+                int x = width - 1 - h.Get<int>("kLineWidth") - h.Get<int>("SHIFT_LEFT_GAP") + 1;
+                int middle = (y[y.Length - NEXT + OPEN] + y[y.Length - NEXT + CLOSE]) / 2;
+                Color expected = last[CLOSE] >= last[OPEN] ? Color.Red : Color.Green;
+                Assert.Equal(expected.ToArgb(), h.Get<Bitmap>("backImg_KLine").GetPixel(x, middle).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void TheCrosshairReadsPriceAtTheRowAndTheBarUnderTheColumn()
+        {
+            long[][] bars;
+            using (FormHarness h = LoadedStock(out bars))
+            {
+                h.Call("toolBar_case4");
+                Panel panel1 = h.Get<Panel>("panel1");
+                int step = h.Get<int>("kLineWidth") + h.Get<int>("gapWidth");
+                int x = h.Get<int>("panelWidth") - 1 - h.Get<int>("kLineWidth") - h.Get<int>("SHIFT_LEFT_GAP") - 2 * step + 1;
+                h.Call("panel1_MouseMove", panel1, new MouseEventArgs(MouseButtons.None, 0, x, 0, 0));
+
+                long[] bar = bars[bars.Length - 3];
+                string text = h.Get<Label>("label12").Text;
+                Assert.Contains("日期 " + bar[0], text);
+                Assert.Contains("收 " + Price(bar[CLOSE]), text);
+                // the top row is the axis maximum, snapped to its tick (10 above 50.00)
+                long max = bars.Max(b => b[HIGH]);
+                Assert.Contains("價位 " + Price(max - max % 10), text);
+                Assert.Equal(panel1.Bounds.X + x, h.Get<Panel>("panel2").Bounds.X);
+            }
+        }
+
+        [Fact]
+        public void NothingLoadedLeavesTheChartsEmptyWithoutErrors()
+        {
+            using (FormHarness h = new FormHarness())
+            {
+                h.Form.Show(); // Load -> setSize -> resetCoordinate, setPriceText, drawMain with currentData null
+                h.Call("setPriceText", 10, 10);
+                h.Call("setRightHandStockPrice");
+                h.Call("drawKLine", h.Get<Graphics>("g_backImg_KLine"));
+                Assert.Null(h.Get<int[]>("y"));
+                Assert.Equal("", h.Get<Label>("label183").Text);
+            }
+        }
+
+        [Fact]
+        public void TheHeaderShowsPriceChangeAndLimitPricesUnlessTurnedOff()
+        {
+            long[][] bars;
+            using (FormHarness h = LoadedStock(out bars))
+            {
+                long close = bars[bars.Length - 1][CLOSE], closeOld = bars[bars.Length - 2][CLOSE];
+                string header = h.Get<Label>("label183").Text;
+                Assert.StartsWith(Price(close) + (close >= closeOld ? " 漲 " : " 跌 "), header);
+                Assert.Contains("漲停 " + Price((long)h.Call("calculate_upPrice", closeOld)), header);
+                Assert.Contains("跌停 " + Price((long)h.Call("calculate_downPrice", closeOld)), header);
+                Assert.Contains("1101", h.Get<Label>("label17").Text);
+
+                h.Get<MenuItem>("menuItem175").PerformClick();
+                h.Call("user_choose_stock_change_stock", "1101 台泥");
+                Assert.DoesNotContain("漲停", h.Get<Label>("label183").Text);
+
+                h.Call("user_choose_stock_change_stock", "9999"); // no file: cleanAllPanel
+                Assert.Equal("", h.Get<Label>("label183").Text);
+            }
+        }
+
+        [Fact]
+        public void MinuteDataTakesTheLimitsFromThePreviousDaysLastClose()
+        {
+            using (FormHarness h = new FormHarness())
+            {
+                // MMDDhhmm keys: two bars on 17 March, two on 18 March
+                long[] data = {
+                    3171325, 0, 0, 0, 4000, 0, 0,   3171330, 0, 0, 0, 5000, 0, 0,
+                    3180850, 0, 0, 0, 5100, 0, 0,   3180855, 0, 0, 0, 5200, 0, 0 };
+                h.Set("currentData", data);
+                h.Set("MIN5_DATA", true);
+                h.Call("setRightHandStockPrice");
+                Assert.Equal("52.00 漲 2.00\n漲停 55.00 跌停 45.00", h.Get<Label>("label183").Text);
+            }
+        }
+
+        [Fact]
+        public void PriceLabelsShowHundredthsAndSnapTheMiddleOnesToTicks()
+        {
+            using (FormHarness h = new FormHarness())
+            {
+                h.Call("setPriceLabel", 60123L, 3L);
+                Assert.Equal("601.23", h.Get<Label>("label13").Text);
+                Assert.Equal("400.50", h.Get<Label>("label14").Text); // 40083 snapped to 50
+                Assert.Equal("200.00", h.Get<Label>("label15").Text); // 20043 snapped to 50
+                Assert.Equal("0.03", h.Get<Label>("label16").Text);
+            }
+        }
+
+        [Theory]
+        [InlineData("5235", "52.35")]
+        [InlineData("-45", "-0.45")]
+        [InlineData("7", "0.07")]
+        [InlineData("-123456", "-1234.56")]
+        public void PriceStringsKeepTwoDecimalsAndTheSign(string price, string text)
+        {
+            using (FormHarness h = new FormHarness())
+                Assert.Equal(text, (string)h.Call("setPriceString", price));
+        }
+
+        [Theory]
+        [InlineData(999L, 999L)]
+        [InlineData(1004L, 1000L)]
+        [InlineData(5009L, 5000L)]
+        [InlineData(10099L, 10050L)]
+        [InlineData(50199L, 50100L)]
+        [InlineData(100499L, 100000L)]
+        public void AxisPricesSnapDownToTheTickOfTheirBand(long price, long snapped)
+        {
+            using (FormHarness h = new FormHarness())
+                Assert.Equal(snapped, (long)h.Call("setPriceToStockPrice", price));
+        }
+
+        [Fact]
+        public void GridLinesFallOnThePriceLabelDivisions()
+        {
+            using (FormHarness h = new FormHarness())
+            {
+                h.Form.Show();
+                Bitmap chart = h.Get<Bitmap>("backImg_KLine");
+                int gray = Color.DarkGray.ToArgb();
+                Assert.Equal(gray, chart.GetPixel(chart.Width / 2, chart.Height / 3).ToArgb());
+                Assert.Equal(gray, chart.GetPixel(chart.Width / 3, chart.Height / 2).ToArgb());
+
+                h.Get<MenuItem>("menuItem249").PerformClick(); // vertical grid off
+                chart = h.Get<Bitmap>("backImg_KLine");
+                Assert.NotEqual(gray, chart.GetPixel(chart.Width / 3, chart.Height / 2).ToArgb());
+
+                h.Set("CHECK_PREDICT_MY", true);
+                Bitmap six = new Bitmap(60, 60);
+                h.Call("drawYgapBMP", six, Color.DarkGray);
+                Assert.Equal(gray, six.GetPixel(30, 10).ToArgb());
+                Assert.Equal(gray, six.GetPixel(30, 50).ToArgb());
+            }
+        }
+    }
+}
