@@ -177,6 +177,8 @@ namespace stockChartUser
         private void renewStock()
         {
             setNewStockForPowerKLine_OLD(currentStockNo);
+            // 右側訊號表的今日分線：更新程式寫的今日 5 分線檔（即時刷盤時由 SQL 執行緒改寫）
+            newData_source_for_showrecommand = readLongFile("data/MIN5/" + currentStockNo + ".dat");
             setRightHandStockPrice();
             setSize();
         }
