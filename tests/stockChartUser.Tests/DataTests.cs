@@ -95,6 +95,24 @@ namespace stockChartUser.Tests
         }
 
         [Fact]
+        public void TheWeekPeriodMergesTheDaysOfEachWeek()
+        {
+            using (FormHarness h = new FormHarness())
+            {
+                h.Form.Show();
+                // 2016-03-01 (Tuesday) to 2016-03-30: the weekends' dates are bars too, 30 in all
+                h.WriteDat("data/DAY/2330.dat", DayRecords(1050301, Rising(30, 10000, 50)));
+                h.Form.user_choose_stock_change_stock("2330");
+                h.Get<MenuItem>("menuItem28").PerformClick();
+
+                long[] data = h.Get<long[]>("currentData");
+                // the first week ends on Saturday 5 March
+                Assert.Equal(new long[] { 1050305, 10000, 10300, 9900, 10200, 1000 + 1001 + 1002 + 1003 + 1004 }, Record(data, 0).Take(6).ToArray());
+                Assert.Equal(5, h.Get<int>("NDayAvgFast"));
+            }
+        }
+
+        [Fact]
         public void TheRecordConversions()
         {
             using (FormHarness h = new FormHarness())

@@ -72,6 +72,41 @@ namespace stockChartUser.Tests
         }
 
         [Fact]
+        public void TheLayoutItemsShowOneTwoOrThreeChartsAndTheVolume()
+        {
+            long[][] bars;
+            using (FormHarness h = LoadedStock(out bars))
+            {
+                Panel panel7 = h.Get<Panel>("panel7"), panel8 = h.Get<Panel>("panel8"), panel4 = h.Get<Panel>("panel4");
+                h.Get<MenuItem>("menuItem34").PerformClick();
+                Assert.False(panel7.Visible || panel8.Visible);
+                h.Get<MenuItem>("menuItem32").PerformClick();
+                Assert.True(panel7.Visible && !panel8.Visible);
+                h.Get<MenuItem>("menuItem33").PerformClick();
+                Assert.True(panel7.Visible && panel8.Visible && panel4.Visible);
+                h.Get<MenuItem>("menuItem154").PerformClick();
+                Assert.False(panel4.Visible);
+                // the bars are laid out again for the new panel height
+                int[] y = h.Get<int[]>("y");
+                Assert.InRange(Enumerable.Range(0, bars.Length).Max(i => y[i * NEXT + LOW]), 0, h.Get<Panel>("panel1").Height);
+            }
+        }
+
+        [Fact]
+        public void TheIndexRefreshShowsTheIndexCloseAndChange()
+        {
+            long[][] bars;
+            using (FormHarness h = LoadedStock(out bars))
+            {
+                h.WriteDat("data/fast/IDXWT.dat", 1050317, 860000, 861000, 859000, 860012, 9000, 1050318, 860012, 860100, 850000, 855000, 9100);
+                h.Get<MenuItem>("menuItem4").PerformClick();
+                Assert.Equal("8550.00", h.Get<Label>("label18").Text);
+                Assert.Equal("跌", h.Get<Label>("label32").Text);
+                Assert.Equal("-50.12", h.Get<Label>("label33").Text);
+            }
+        }
+
+        [Fact]
         public void TheCrosshairReadsPriceAtTheRowAndTheBarUnderTheColumn()
         {
             long[][] bars;
