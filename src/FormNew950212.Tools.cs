@@ -42,12 +42,11 @@ namespace stockChartUser
         }
 
         /// <summary>
-        /// "5235" 變成 "52.35"。
+        /// "5235" 變成 "52.35"，同 setPriceString。
         /// </summary>
         private string setPriceString_for_3_price(string price)
         {
-            long value = Convert.ToInt64(price);
-            return (value < 0 ? "-" : "") + Math.Abs(value) / 100 + "." + (Math.Abs(value) % 100).ToString("00");
+            return setPriceString(price);
         }
 
         /// <summary>
@@ -419,7 +418,8 @@ namespace stockChartUser
         #endregion
 
         #region 註冊碼、設定
-        private string getRegistyKey(string name)
+        // internal：userStock_SETNAME 也經由主視窗讀寫群組名稱
+        internal string getRegistyKey(string name)
         {
             using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\stockChartUser"))
             {
@@ -430,7 +430,7 @@ namespace stockChartUser
             }
         }
 
-        private void writeRegistyKey(string name, string value)
+        internal void writeRegistyKey(string name, string value)
         {
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey("Software\\stockChartUser"))
             {

@@ -2,7 +2,6 @@ namespace stockChartUser
 {
     using System;
     using System.Windows.Forms;
-    using Microsoft.Win32;
 
     /// <summary>
     /// 設定 20 個自選股群組名稱。
@@ -19,15 +18,8 @@ namespace stockChartUser
             this.Text = "設定群組名稱";
             this.ClientSize = new System.Drawing.Size(250, 20 * 26 + 50);
 
-            // 開啟前主視窗已把目前名稱寫入 userStockModeName，由此讀出（與 FormNew950212.getRegistyKey 同一機碼）
-            string strRead = null;
-            using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\stockChartUser"))
-            {
-                if (key != null && key.GetValue("userStockModeName") != null)
-                {
-                    strRead = key.GetValue("userStockModeName").ToString();
-                }
-            }
+            // 開啟前主視窗已把目前名稱寫入 userStockModeName，由此讀出
+            string strRead = owner.getRegistyKey("userStockModeName");
             string[] parts = strRead != null ? strRead.Split(';') : new string[0];
             for (int i = 0; i < 20; i++)
             {
@@ -60,10 +52,7 @@ namespace stockChartUser
             {
                 tmpSTR = tmpSTR + textBoxName[i].Text + ";";
             }
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey("Software\\stockChartUser"))
-            {
-                key.SetValue("userStockModeName", tmpSTR);
-            }
+            owner.writeRegistyKey("userStockModeName", tmpSTR);
             owner.set_user_stock_name_READ_REGISTKEY();
             this.Close();
         }
