@@ -36,5 +36,8 @@ CREATE TABLE minute_bars (
 CREATE TABLE accounts (
     user_name            VARCHAR(32) NOT NULL PRIMARY KEY,
     can_change_parameter INT         NOT NULL DEFAULT 0,
-    can_draw_avg         INT         NOT NULL DEFAULT 0
+    can_draw_avg         INT         NOT NULL DEFAULT 0,
+    can_draw_key_k_line       INT    NOT NULL DEFAULT 0,  -- 新增專屬線
+    can_draw_key_k_line_price INT    NOT NULL DEFAULT 0,  -- 新增專屬線（價位）
+    can_draw_yesterday_period INT    NOT NULL DEFAULT 0   -- 昨日區間
 );

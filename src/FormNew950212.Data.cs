@@ -29,6 +29,12 @@ namespace stockChartUser
             }
         }
 
+        // 一分線時期貨改稱 WTXc11（3.cs、4.cs），資料庫與日線檔仍是 WTXc1
+        private string getDataCode(string code)
+        {
+            return "WTXc11".Equals(code) ? "WTXc1" : code;
+        }
+
         private void deleteFile(string path)
         {
             File.Delete(path);

@@ -3395,6 +3395,25 @@ namespace stockChartUser
             this.panel1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.panel1_MouseClick);
             this.panel1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.panel1_MouseClick_3_GATE);
             this.panel1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.panel1_MouseMove);
+            this.panel2.MouseMove += new System.Windows.Forms.MouseEventHandler(this.crosshair_MouseMove);
+            this.panel2.MouseClick += new System.Windows.Forms.MouseEventHandler(this.crosshair_MouseClick);
+            this.panel3.MouseMove += new System.Windows.Forms.MouseEventHandler(this.crosshair_MouseMove);
+            this.panel3.MouseClick += new System.Windows.Forms.MouseEventHandler(this.crosshair_MouseClick);
+            this.panel5.MouseMove += new System.Windows.Forms.MouseEventHandler(this.crosshair_MouseMove);
+            this.panel5.MouseClick += new System.Windows.Forms.MouseEventHandler(this.crosshair_MouseClick);
+            this.panel9.MouseMove += new System.Windows.Forms.MouseEventHandler(this.crosshair_MouseMove);
+            this.panel9.MouseClick += new System.Windows.Forms.MouseEventHandler(this.crosshair_MouseClick);
+            this.panel10.MouseMove += new System.Windows.Forms.MouseEventHandler(this.crosshair_MouseMove);
+            this.panel10.MouseClick += new System.Windows.Forms.MouseEventHandler(this.crosshair_MouseClick);
+            this.panel11.MouseMove += new System.Windows.Forms.MouseEventHandler(this.crosshair_MouseMove);
+            this.panel11.MouseClick += new System.Windows.Forms.MouseEventHandler(this.crosshair_MouseClick);
+            this.panel12.MouseMove += new System.Windows.Forms.MouseEventHandler(this.crosshair_MouseMove);
+            this.panel12.MouseClick += new System.Windows.Forms.MouseEventHandler(this.crosshair_MouseClick);
+            this.label12.MouseMove += new System.Windows.Forms.MouseEventHandler(this.crosshair_MouseMove);
+            this.label12.MouseClick += new System.Windows.Forms.MouseEventHandler(this.crosshair_MouseClick);
+            this.panel4.MouseClick += new System.Windows.Forms.MouseEventHandler(this.chart_MouseClick);
+            this.panel7.MouseClick += new System.Windows.Forms.MouseEventHandler(this.chart_MouseClick);
+            this.panel8.MouseClick += new System.Windows.Forms.MouseEventHandler(this.chart_MouseClick);
             // 
             // panel7
             // 

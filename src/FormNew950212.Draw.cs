@@ -30,6 +30,9 @@ namespace stockChartUser
             }
             if (FormNew950212.IF_CAN_DRAW_HIGH_LOW_FOR_RED_GREEN_LINE)
             {
+                // 第一次載入時 y 還沒有值，setSize 開頭算不出高低價線；y 有了就補算
+                if (currentdata_HIGH_FOR_RED_GREEN_LINE == null)
+                    compute_currentdata_HIGH_LOW_price_for_RED_GREEN_LINE();
                 y_HIGH_RED_GREEN_LINE = pisewiseFunForSpecialMaxAndMin_FOR_HIGH_LOW(currentdata_HIGH_FOR_RED_GREEN_LINE, panelHeight, MAX, MIN);
                 y_LOW_RED_GREEN_LINE = pisewiseFunForSpecialMaxAndMin_FOR_HIGH_LOW(currentdata_LOW_FOR_RED_GREEN_LINE, panelHeight, MAX, MIN);
             }
@@ -133,7 +136,7 @@ namespace stockChartUser
         }
 
         /// <summary>
-        /// 右上方股價：label17 股票代號名稱，label183 最新價、漲跌與漲停、跌停價（昨收取前一天的收盤；
+        /// 右上方股價：label17 股票代號名稱，label183 最新價、漲跌與漲停、跌停價（昨收取前一天的收盤，分線沒有前一天時取日線；
         /// menuItem175 勾選時 calculate_upPrice/calculate_downPrice 回 0，不顯示漲跌停）。
         /// 沒有資料時（cleanAllPanel）清空。
         /// </summary>
@@ -159,6 +162,19 @@ namespace stockChartUser
             }
             long close = data[last + CLOSE];
             long closeOLD = data[before + CLOSE];
+            if ((MIN5_DATA || MIN1_DATA) && data[before + DATE] / 10000 == data[last + DATE] / 10000)
+            {
+                // 分線只有今天：昨收取日線中最後一筆不是今天的收盤
+                long[] day = readLongFile(localStockDataDirForPowerKLine + getDataCode(currentStockNo) + ".dat");
+                for (int i = day == null ? -1 : day.Length - 6; i >= 0; i -= 6)
+                {
+                    if (day[i + DATE] % 10000 != data[last + DATE] / 10000)
+                    {
+                        closeOLD = day[i + CLOSE];
+                        break;
+                    }
+                }
+            }
             long change = close - closeOLD;
             string name = findStockName(stockNameData, currentStockNo);
             label17.Text = name != null ? name : currentStockNo;

@@ -83,7 +83,7 @@ namespace stockChartUser
         Color color_for_powerkline_Red_multi_dark = Color.DarkRed, color_for_powerkline_Red_multi_light = Color.LightPink;
         Color color_for_powerkline_Green_multi_dark = Color.DarkGreen, color_for_powerkline_Green_multi_light = Color.LightGreen;
         Color color_for_red_and_green_line_Red = Color.Red, color_for_red_and_green_line_Green = Color.Green;
-        int powerKlineNormal = 1;
+        int powerKlineNormal = 0;
 
         // 文字
         string pubString = "";

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace stockChartUser
@@ -147,7 +148,12 @@ namespace stockChartUser
         }
 
         private void menuItem79_Click(object sender, EventArgs e) { toggleAndRedraw(menuItem79); }
-        private void menuItem154_Click(object sender, EventArgs e) { toggleAndRedraw(menuItem154); }
+        // 顯示成交量：隱藏時 AMOUNT_IF_SHOW 為 0，兩圖、三圖版面把量圖的高度分給各圖
+        private void menuItem154_Click(object sender, EventArgs e)
+        {
+            AMOUNT_IF_SHOW = menuItem154.Checked ? 0 : 1;
+            toggleAndRedraw(menuItem154);
+        }
         private void menuItem248_Click(object sender, EventArgs e) { toggleAndRedraw(menuItem248); }
         private void menuItem249_Click(object sender, EventArgs e) { toggleAndRedraw(menuItem249); }
         private void menuItem340_Click(object sender, EventArgs e) { toggleAndRedraw(menuItem340); }
@@ -159,10 +165,12 @@ namespace stockChartUser
 
         /// <summary>
         /// 三關價面板：打開時以目前座標軸的最高、最低價起算（mouse_CLICK_YING_3_GATE_VALUE 會自行重畫）。
+        /// 面板打開時右鍵用來點選價位，不跳出右鍵選單。
         /// </summary>
         private void menuItem440_Click(object sender, EventArgs e)
         {
             menuItem440.Checked = !menuItem440.Checked;
+            panel1.ContextMenu = menuItem440.Checked ? null : contextMenu1;
             if (menuItem440.Checked)
             {
                 mouse_CLICK_YING_3_GATE_VALUE(0, 0, "INIT");
@@ -227,14 +235,63 @@ namespace stockChartUser
         }
 
         /// <summary>
-        /// 三關價面板打開時，點 K 棒上半部取其最高價、下半部取其最低價。
+        /// 三關價面板打開時，右鍵點 K 棒上半部取其最高價、下半部取其最低價（左鍵留給 panel1_MouseClick 畫線）。
         /// </summary>
         private void panel1_MouseClick_3_GATE(object sender, MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Left && menuItem440.Checked && currentData != null)
+            if (e.Button == MouseButtons.Right && menuItem440.Checked && currentData != null)
             {
                 mouse_CLICK_YING_3_GATE_VALUE(e.X, e.Y, "CLICK");
             }
+        }
+
+        /// <summary>
+        /// 十字線（panel2、3、5、9-12）與讀值框 label12 蓋在圖上，游標在它們上面時底下的圖收不到滑鼠：
+        /// 移動與點擊換算成底下那張圖的座標，交給那張圖的處理。
+        /// </summary>
+        private Panel chartUnder(object overlay)
+        {
+            if (overlay == panel5) return panel4;
+            if (overlay == panel9 || overlay == panel10) return panel7;
+            if (overlay == panel11 || overlay == panel12) return panel8;
+            return panel1;
+        }
+
+        private MouseEventArgs toChart(Panel chart, object overlay, MouseEventArgs e)
+        {
+            Point p = chart.PointToClient(((Control)overlay).PointToScreen(e.Location));
+            return new MouseEventArgs(e.Button, e.Clicks, p.X, p.Y, e.Delta);
+        }
+
+        private void crosshair_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (chartUnder(sender) == panel1)
+                panel1_MouseMove(panel1, toChart(panel1, sender, e));
+        }
+
+        private void crosshair_MouseClick(object sender, MouseEventArgs e)
+        {
+            Panel chart = chartUnder(sender);
+            MouseEventArgs chartEvent = toChart(chart, sender, e);
+            if (chart != panel1)
+            {
+                chart_MouseClick(chart, chartEvent);
+                return;
+            }
+            panel1_MouseMove(panel1, chartEvent);
+            panel1_MouseClick(panel1, chartEvent);
+            panel1_MouseClick_3_GATE(panel1, chartEvent);
+        }
+
+        /// <summary>
+        /// 量圖 panel4 與下方兩圖 panel7、panel8 的使用者畫線：同 panel1_MouseClick，左鍵把這一點加進該圖的佇列，每兩點成一條線。
+        /// </summary>
+        private void chart_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Left || !IF_CAN_DRAW_LINE_USER)
+                return;
+            (sender == panel4 ? mouseLineQueue_panel4 : sender == panel7 ? mouseLineQueue_panel7 : mouseLineQueue_panel8).Enqueue(new int[] { e.X, e.Y });
+            setSize();
         }
 
         private void textBox1_KeyDown(object sender, KeyEventArgs e)

@@ -16,7 +16,7 @@ namespace stockChartUser
         string sqlConnectionString = ConfigurationManager.ConnectionStrings["stockChartUser"]?.ConnectionString;
         const int SQL_RANK_COUNT = 20;         // 排行與熱門股：上市、上櫃各取前 20 名
         const int SQL_REFRESH_SLEEP = 3000;    // 即時刷盤每輪間隔（毫秒）
-        bool[] userRights;                     // 使用者權限 {can_change_parameter, can_draw_avg}，每個視窗只查一次
+        bool[] userRights;                     // 使用者權限：accounts 除 user_name 外的各欄，每個視窗只查一次
 
         /// <summary>
         /// 執行查詢，? 依序帶入 values，傳回每列的欄位值；連不上伺服器或查詢失敗傳回 null。
@@ -230,9 +230,12 @@ namespace stockChartUser
         {
             if (userRights == null)
             {
-                List<object[]> rows = querySQL("SELECT can_change_parameter, can_draw_avg FROM accounts WHERE user_name = ?", userName);
-                userRights = rows == null || rows.Count == 0 ? new bool[2]
-                    : new bool[] { Convert.ToInt32(rows[0][0]) != 0, Convert.ToInt32(rows[0][1]) != 0 };
+                List<object[]> rows = querySQL("SELECT can_change_parameter, can_draw_avg, can_draw_key_k_line, can_draw_key_k_line_price,"
+                    + " can_draw_yesterday_period FROM accounts WHERE user_name = ?", userName);
+                userRights = rows == null || rows.Count == 0 ? new bool[5] : rows[0].Select(value => Convert.ToInt32(value) != 0).ToArray();
+                IF_CAN_DRAW_KEY_K_LINE = userRights[2];
+                IF_CAN_DRAW_KEY_K_LINE_PRICE = userRights[3];
+                IF_CAN_DRAW_YESTERDAY_PERIOD = userRights[4];
             }
             return userRights;
         }

@@ -479,9 +479,9 @@ namespace stockChartUser
             value = getRegistyKey("setshow3_f");
             if (value != null)
                 menuItem242.Checked = value.Equals("1");
-            // 力道K線畫的時候寫 "yes"（powerKlineNormal 為 1）或 "no"（1、2 以外）
-            if ("no".Equals(getRegistyKey("ifchangePowerKLine")))
-                powerKlineNormal = 0;
+            // 力道K線畫的時候寫 "yes"（powerKlineNormal 為 1，選過多圖模式）或 "no"（一般模式，起始值 0）
+            if ("yes".Equals(getRegistyKey("ifchangePowerKLine")))
+                powerKlineNormal = 1;
             if ("1".Equals(getRegistyKey("multiPIC")))
             {
                 bool kLine = "1".Equals(getRegistyKey("multiPIC_for_KLine_And_PowerKline"));

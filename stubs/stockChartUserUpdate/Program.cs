@@ -59,8 +59,9 @@ namespace stockChartUserUpdate
                 {
                     // 開盤跳空；台指期每天開盤貼近當天加權指數開盤（指數排在期貨之前）
                     logPrice = future ? Math.Log(indexOpens[i]) + Gauss() * 0.002 : logPrice + Gauss() * 0.005;
+                    // 每天的成交量上下起伏（對數常態），有時比前一天多一倍以上
                     List<long[]> min1 = MinuteBars(days[i], startMinute, barsPerDay, ref logPrice,
-                        dailySigma / Math.Sqrt(barsPerDay * 4), (int)s[4], market);
+                        dailySigma / Math.Sqrt(barsPerDay * 4), (int)((int)s[4] * Math.Exp(Gauss() * 0.4)), market);
                     if (code == "IDXWT")
                         indexOpens.Add(min1[0][1]);
                     if (i == days.Count - 1)
@@ -100,8 +101,8 @@ namespace stockChartUserUpdate
                     sql.Append("INSERT INTO minute_bars (code, bar_time, open_price, high_price, low_price, close_price, volume) VALUES ('"
                         + code + "', " + string.Join(", ", bar) + ");\n");
             }
-            sql.Append("INSERT INTO accounts (user_name, can_change_parameter, can_draw_avg) VALUES ('demo', 1, 1);\n");
-            sql.Append("INSERT INTO accounts (user_name, can_change_parameter, can_draw_avg) VALUES ('guest', 0, 0);\n");
+            sql.Append("INSERT INTO accounts VALUES ('demo', 1, 1, 1, 1, 1);\n");
+            sql.Append("INSERT INTO accounts VALUES ('guest', 0, 0, 0, 0, 0);\n");
             Encoding utf8 = new UTF8Encoding(false);
             File.WriteAllText("data/per.txt", per.ToString(), utf8);
             File.WriteAllText("data/stockName.txt", names.ToString(), utf8);

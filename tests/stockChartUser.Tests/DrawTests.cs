@@ -84,8 +84,11 @@ namespace stockChartUser.Tests
                 Assert.True(panel7.Visible && !panel8.Visible);
                 h.Get<MenuItem>("menuItem33").PerformClick();
                 Assert.True(panel7.Visible && panel8.Visible && panel4.Visible);
+                int withVolume = h.Get<Panel>("panel1").Height;
                 h.Get<MenuItem>("menuItem154").PerformClick();
                 Assert.False(panel4.Visible);
+                // the three charts share the volume chart's room: a quarter of the height each becomes a third
+                Assert.InRange(h.Get<Panel>("panel1").Height, withVolume * 4 / 3 - 2, withVolume * 4 / 3 + 2);
                 // the bars are laid out again for the new panel height
                 int[] y = h.Get<int[]>("y");
                 Assert.InRange(Enumerable.Range(0, bars.Length).Max(i => y[i * NEXT + LOW]), 0, h.Get<Panel>("panel1").Height);
@@ -174,6 +177,22 @@ namespace stockChartUser.Tests
                 long[] data = {
                     3171325, 0, 0, 0, 4000, 0, 0,   3171330, 0, 0, 0, 5000, 0, 0,
                     3180850, 0, 0, 0, 5100, 0, 0,   3180855, 0, 0, 0, 5200, 0, 0 };
+                h.Set("currentData", data);
+                h.Set("MIN5_DATA", true);
+                h.Call("setRightHandStockPrice");
+                Assert.Equal("52.00 漲 2.00\n漲停 55.00 跌停 45.00", h.Get<Label>("label183").Text);
+            }
+        }
+
+        [Fact]
+        public void MinuteDataOfTodayOnlyTakesThePreviousCloseFromTheDayRecords()
+        {
+            using (FormHarness h = new FormHarness())
+            {
+                // day records up to 17 March, and today's record that the updater may already have added
+                h.WriteDat("data/DAY/1101.dat", 1050316, 0, 0, 0, 4800, 0, 1050317, 0, 0, 0, 5000, 0, 1050318, 0, 0, 0, 5200, 0);
+                long[] data = { 3180850, 0, 0, 0, 5100, 0, 0,   3180855, 0, 0, 0, 5200, 0, 0 };
+                h.Set("currentStockNo", "1101");
                 h.Set("currentData", data);
                 h.Set("MIN5_DATA", true);
                 h.Call("setRightHandStockPrice");

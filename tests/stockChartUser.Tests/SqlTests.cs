@@ -2,6 +2,7 @@ namespace stockChartUser.Tests
 {
     using System;
     using System.Data.Odbc;
+    using System.Drawing;
     using System.IO;
     using System.Linq;
     using System.Threading;
@@ -79,6 +80,13 @@ namespace stockChartUser.Tests
             return condition();
         }
 
+        void StopRefresh()
+        {
+            h.Set("RealTimeThreadAlife", false);
+            foreach (string thread in new[] { "trd_getRealTimePriceSQL", "trd_getRealTimePriceSQL_HOTELS", "trd_getRealTimePriceSQL_IDXWT" })
+                h.Get<Thread>(thread).Join();
+        }
+
         [Fact]
         public void RealTimeRefreshWritesTheNewestBarAfterARowIsAdded()
         {
@@ -101,9 +109,7 @@ namespace stockChartUser.Tests
             }
             finally
             {
-                h.Set("RealTimeThreadAlife", false);
-                foreach (string thread in new[] { "trd_getRealTimePriceSQL", "trd_getRealTimePriceSQL_HOTELS", "trd_getRealTimePriceSQL_IDXWT" })
-                    h.Get<Thread>(thread).Join();
+                StopRefresh();
             }
         }
 
@@ -154,10 +160,28 @@ namespace stockChartUser.Tests
         [Fact]
         public void UserRightsComeFromTheAccountsTable()
         {
-            Sql("INSERT INTO accounts VALUES ('sqlboth', 1, 1)");
+            Sql("INSERT INTO accounts VALUES ('sqlboth', 1, 1, 1, 0, 1)");
             Assert.True((bool)h.Call("check_this_user_can_change_parameter"));
             Assert.True((bool)h.Call("check_this_user_can_change_parameter_and_can_draw_avg"));
             Assert.True(h.Get<bool>("IF_CAN_CHANGE_PARAMETER"));
+            Assert.True(h.Get<bool>("IF_CAN_DRAW_KEY_K_LINE"));
+            Assert.False(h.Get<bool>("IF_CAN_DRAW_KEY_K_LINE_PRICE"));
+            Assert.True(h.Get<bool>("IF_CAN_DRAW_YESTERDAY_PERIOD"));
+        }
+
+        [Fact]
+        public void TheKeyLineItemDrawsForAUserWithTheRight()
+        {
+            Sql("INSERT INTO accounts VALUES ('sqlboth', 1, 1, 1, 0, 0)");
+            // 60 rising days; the newest one trades five times the volume before it: a key bar, drawn at its low
+            h.WriteDat("data/DAY/T9901.dat", Enumerable.Range(0, 60).SelectMany(i => new long[] {
+                1050101 + i / 28 * 100 + i % 28, 5000 + i * 10, 5030 + i * 10, 4990 + i * 10, 5020 + i * 10, i == 59 ? 5000 : 1000 }).ToArray());
+            h.Form.Show();
+            h.Call("user_choose_stock_change_stock", "T9901");
+            h.Get<MenuItem>("menuItem340").PerformClick();
+            Bitmap image = h.Get<Bitmap>("backImg_redAndGreenKline");
+            int row = (int)h.Call("getYFromPrice", 4990L + 590);
+            Assert.Contains(Enumerable.Range(image.Width - 4, 3), x => image.GetPixel(x, row).ToArgb() == Color.Orange.ToArgb());
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 namespace stockChartUser.Tests
 {
     using System;
+    using System.Collections;
     using System.Collections.Generic;
     using System.Drawing;
     using System.IO;
@@ -20,13 +21,17 @@ namespace stockChartUser.Tests
         static readonly string[] Touched = { "setshoww3", "setshowmw3", "setshow3_f", "showhighlow", "buySellSignal", "multiPIC",
             "multiPIC_for_KLine_And_PowerKline", "multiColor", "mainChart", "discuzWindowsSize", "ifchangePowerKLine", "test_issue4" };
         readonly object[] saved;
-        readonly FormHarness h = new FormHarness();
+        readonly FormHarness h;
 
         public ToolsTests()
         {
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey("Software\\stockChartUser"))
+            {
                 saved = Touched.Select(n => key.GetValue(n)).ToArray();
+                key.DeleteValue("ifchangePowerKLine", false);   // no multi-picture mode chosen before
+            }
             FormNew950212.DAYSHIFT = 0;
+            h = new FormHarness();
         }
 
         public void Dispose()
@@ -55,6 +60,13 @@ namespace stockChartUser.Tests
             h.Form.Show();
             h.Call("user_choose_stock_change_stock", "2330 台積電");
             Assert.Equal(count * 7, h.Get<long[]>("currentData").Length);
+        }
+
+        /// <summary>Raises a mouse event on a control as Windows Forms does, so the designer's wiring is used.</summary>
+        static void Raise(Control control, string onEvent, MouseButtons button, int x, int y)
+        {
+            typeof(Control).GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(control, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
         }
 
         void Button(int index)
@@ -156,6 +168,96 @@ namespace stockChartUser.Tests
             Button(15);
             Assert.Empty(h.Get<System.Collections.Queue>("mouseLineQueue_panel1"));
             Assert.Empty(h.Get<System.Collections.Queue>("mouseLineQueue_panel7"));
+        }
+
+        [Fact]
+        public void TheCrosshairAndItsReadoutHandTheMouseToTheChartUnderThem()
+        {
+            LoadStock(100);
+            Button(4);
+            Panel panel1 = h.Get<Panel>("panel1");
+            Label readout = h.Get<Label>("label12");
+            Raise(panel1, "OnMouseMove", MouseButtons.None, 120, 80);
+            string at80 = readout.Text;
+            // straight up along the vertical line: the pointer stays on panel2
+            Raise(h.Get<Panel>("panel2"), "OnMouseMove", MouseButtons.None, 0, 20);
+            Assert.Equal(20, h.Get<int>("mouseY_panel1"));
+            Assert.NotEqual(at80, readout.Text);
+
+            // two clicks on the readout box draw a user line through the points under it
+            int[] underReadout = { readout.Left - panel1.Left + 5, readout.Top - panel1.Top + 5 };
+            Raise(readout, "OnMouseClick", MouseButtons.Left, 5, 5);
+            Raise(readout, "OnMouseClick", MouseButtons.Left, 5, 30);
+            Queue points = h.Get<Queue>("mouseLineQueue_panel1");
+            Assert.Equal(2, points.Count);
+            Assert.Equal(underReadout, (int[])points.Peek());
+        }
+
+        [Fact]
+        public void ClicksOnTheLowerChartsAndTheVolumeDrawTheirOwnUserLines()
+        {
+            LoadStock(100);
+            foreach (string panel in new[] { "panel7", "panel8", "panel4" })
+            {
+                Raise(h.Get<Panel>(panel), "OnMouseClick", MouseButtons.Left, 10, 10);
+                Raise(h.Get<Panel>(panel), "OnMouseClick", MouseButtons.Left, 60, 20);
+                Assert.Equal(2, h.Get<Queue>("mouseLineQueue_" + panel).Count);
+            }
+            h.Set("IF_CAN_DRAW_LINE_USER", false);
+            Raise(h.Get<Panel>("panel7"), "OnMouseClick", MouseButtons.Left, 30, 30);
+            Assert.Equal(2, h.Get<Queue>("mouseLineQueue_panel7").Count);
+        }
+
+        [Fact]
+        public void ThreeGatePicksTakeTheRightButtonAndDrawNoUserLine()
+        {
+            LoadStock(90);
+            h.Get<MenuItem>("menuItem434").Visible = true;
+            h.Get<MenuItem>("menuItem440").PerformClick();
+            Panel panel1 = h.Get<Panel>("panel1");
+            Assert.Null(panel1.ContextMenu);
+            int x = h.Get<int>("panelWidth") - h.Get<int>("SHIFT_LEFT_GAP") - 2;
+            Raise(panel1, "OnMouseMove", MouseButtons.None, x, 0);
+            Raise(panel1, "OnMouseClick", MouseButtons.Right, x, 0);
+            long[] data = h.Get<long[]>("currentData");
+            Assert.Equal(h.Call("setPriceString_for_3_price", data[data.Length - 7 + 2].ToString()), h.Get<Label>("label196").Text);
+            Assert.Empty(h.Get<Queue>("mouseLineQueue_panel1"));
+            h.Get<MenuItem>("menuItem440").PerformClick();
+            Assert.NotNull(panel1.ContextMenu);
+        }
+
+        [Fact]
+        public void HighLowLinesTurnedOnBeforeTheFirstStockAreDrawnWithIt()
+        {
+            FormNew950212.IF_CAN_DRAW_HIGH_LOW_FOR_RED_GREEN_LINE = true;
+            LoadStock(100);
+            Assert.Equal(100, h.Get<int[]>("y_HIGH_RED_GREEN_LINE").Length);
+            Assert.Equal(100, h.Get<int[]>("y_LOW_RED_GREEN_LINE").Length);
+        }
+
+        [Fact]
+        public void TheRedGreenSwapRecoloursThePowerKLineUntilAMultiPictureModeIsChosen()
+        {
+            LoadStock(100);
+            Func<Color, int> count = colour =>
+            {
+                Bitmap image = h.Get<Bitmap>("backImg_powerKLine");
+                int n = 0;
+                for (int px = image.Width - 60; px < image.Width; px++)
+                    for (int py = 0; py < image.Height; py++)
+                        if (image.GetPixel(px, py).ToArgb() == colour.ToArgb()) n++;
+                return n;
+            };
+            int red = count(Color.Red), green = count(Color.Green);
+            Assert.NotEqual(red, green);
+            h.Get<MenuItem>("menuItem181").PerformClick();
+            Assert.Equal(new[] { green, red }, new[] { count(Color.Red), count(Color.Green) });
+
+            h.Get<MenuItem>("menuItem169").PerformClick();
+            red = count(Color.Red);
+            green = count(Color.Green);
+            h.Get<MenuItem>("menuItem181").PerformClick();
+            Assert.Equal(new[] { red, green }, new[] { count(Color.Red), count(Color.Green) });
         }
 
         [Fact]
