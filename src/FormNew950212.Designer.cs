@@ -2866,6 +2866,7 @@ namespace stockChartUser
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(70, 16);
             this.label17.AutoSize = true;
+            this.label17.MinimumSize = new System.Drawing.Size(70, 16);
             this.label17.Text = "";
             // 
             // label183

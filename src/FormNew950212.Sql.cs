@@ -114,7 +114,7 @@ namespace stockChartUser
         {
             while (RealTimeThreadAlife)
             {
-                string code = currentStockNo;
+                string code = getDataCode(currentStockNo);
                 long[] oneMinute = downloadDataFromSQL_1(code);
                 if (oneMinute != null && oneMinute.Length > 0)
                 {
@@ -149,7 +149,8 @@ namespace stockChartUser
         }
 
         /// <summary>
-        /// 用ＳＱＬ刷盤ＩＤＸＷＴ：加權指數今日報價寫成 data/fast/IDXWT.dat 的最後一筆（同一天取代，新的一天附加）。
+        /// 用ＳＱＬ刷盤ＩＤＸＷＴ：加權指數今日報價寫成 data/fast/IDXWT.dat 的最後一筆（同一天取代，新的一天附加），
+        /// timer2 重新載入時顯示在加權指數框。
         /// </summary>
         private void getRealTimePriceSQL_IDXWT()
         {

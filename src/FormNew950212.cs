@@ -49,7 +49,7 @@ namespace stockChartUser
             statusBar1.Text = "資料下載中.....";
             this.currentStockNo = num;
             long[] longResult = null;
-            if (menuItem4.Checked)
+            if (menuItem4.Checked || menuItem234.Checked)
             {
                 FileInfo fi = new FileInfo("data/fast/IDXWT.dat");
                 if (fi.Exists)

@@ -106,6 +106,14 @@ namespace stockChartUser.Tests
                 Assert.Equal("8550.00", h.Get<Label>("label18").Text);
                 Assert.Equal("跌", h.Get<Label>("label32").Text);
                 Assert.Equal("-50.12", h.Get<Label>("label33").Text);
+
+                // the SQL refresh rewrites the file; each timer2 tick shows it
+                h.Get<MenuItem>("menuItem4").Checked = false;
+                h.Get<MenuItem>("menuItem234").Checked = true;
+                h.WriteDat("data/fast/IDXWT.dat", 1050317, 860000, 861000, 859000, 860012, 9000, 1050318, 860012, 870000, 850000, 866000, 9100);
+                h.Call("timer2_Tick", null, EventArgs.Empty);
+                Assert.Equal("8660.00", h.Get<Label>("label18").Text);
+                Assert.Equal("漲", h.Get<Label>("label32").Text);
             }
         }
 
@@ -158,6 +166,11 @@ namespace stockChartUser.Tests
                 Assert.Contains("漲停 " + Price((long)h.Call("calculate_upPrice", closeOld)), header);
                 Assert.Contains("跌停 " + Price((long)h.Call("calculate_downPrice", closeOld)), header);
                 Assert.Contains("1101", h.Get<Label>("label17").Text);
+                // the date under the short name is not covered by the second line of the quote
+                Label date = h.Get<Label>("label58");
+                date.Text = "2026/12/14";
+                h.Call("setSize");
+                Assert.True(h.Get<Label>("label183").Left >= date.Left + date.PreferredWidth);
 
                 h.Get<MenuItem>("menuItem175").PerformClick();
                 h.Call("user_choose_stock_change_stock", "1101 台泥");

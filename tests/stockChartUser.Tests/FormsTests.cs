@@ -88,6 +88,20 @@ namespace stockChartUser.Tests
         }
 
         [Fact]
+        public void ChatInTheBrowser_StartsTheBrowserFoundOnThePath_AndTheProgramGoesOn()
+        {
+            // start.sh puts stubs/ (the browser's stand-in) on PATH
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(root, "stubs")))
+                root = Path.GetDirectoryName(root.TrimEnd('/'));
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(root, "stubs") + ":" + path);
+            try { Click("menuItem177"); }
+            finally { Environment.SetEnvironmentVariable("PATH", path); }
+            Assert.False(h.Form.IsDisposed);
+        }
+
+        [Fact]
         public void ChatPanel_OpensAtItsShareOfTheWidth_AndCloseStoresZero()
         {
             h.Form.Show();

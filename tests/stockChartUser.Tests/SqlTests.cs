@@ -114,6 +114,31 @@ namespace stockChartUser.Tests
         }
 
         [Fact]
+        public void InOneMinuteModeTheFuturesRefreshAsksForTheirDatabaseCode()
+        {
+            Sql("INSERT INTO stocks VALUES ('WTXc1', '台指期', 'FUT') ON CONFLICT DO NOTHING");
+            Sql("DELETE FROM minute_bars WHERE code = 'WTXc1' AND bar_time = ?", today + 2359);
+            Bar("WTXc1", today + 2359, 860000, 861000, 859000, 860500, 77);
+            h.Set("currentStockNo", "WTXc11");   // the name the 1-minute loader leaves for the futures
+            h.Get<MenuItem>("menuItem234").PerformClick();
+            try
+            {
+                Func<long[]> newest = () =>
+                {
+                    long[] bars = h.Get<long[]>("newData_source_for_showrecommand_for_1MIN");
+                    return bars == null ? new long[0] : bars.Skip(bars.Length - 7).Take(6).ToArray();
+                };
+                Assert.True(WaitFor(() => newest().Length == 6 && newest()[0] == today + 2359));
+                Assert.Equal(new long[] { today + 2359, 860000, 861000, 859000, 860500, 77 }, newest());
+            }
+            finally
+            {
+                StopRefresh();
+                Sql("DELETE FROM minute_bars WHERE code = 'WTXc1' AND bar_time = ?", today + 2359);
+            }
+        }
+
+        [Fact]
         public void EachRankingGivesTheTseLineThenTheOtcLineRankedBySql()
         {
             // price A > C > B, volume B > C > A, change C > A > B, value (price x volume) B > A > C
