@@ -186,30 +186,24 @@ namespace stockChartUser.Tests
         {
             using (FormHarness h = new FormHarness())
             {
-                // MMDDhhmm keys: two bars on 17 March, two on 18 March
-                long[] data = {
-                    3171325, 0, 0, 0, 4000, 0, 0,   3171330, 0, 0, 0, 5000, 0, 0,
-                    3180850, 0, 0, 0, 5100, 0, 0,   3180855, 0, 0, 0, 5200, 0, 0 };
-                h.Set("currentData", data);
-                h.Set("MIN5_DATA", true);
-                h.Call("setRightHandStockPrice");
-                Assert.Equal("52.00 漲 2.00\n漲停 55.00 跌停 45.00", h.Get<Label>("label183").Text);
-            }
-        }
-
-        [Fact]
-        public void MinuteDataOfTodayOnlyTakesThePreviousCloseFromTheDayRecords()
-        {
-            using (FormHarness h = new FormHarness())
-            {
-                // day records up to 17 March, and today's record that the updater may already have added
-                h.WriteDat("data/DAY/1101.dat", 1050316, 0, 0, 0, 4800, 0, 1050317, 0, 0, 0, 5000, 0, 1050318, 0, 0, 0, 5200, 0);
-                long[] data = { 3180850, 0, 0, 0, 5100, 0, 0,   3180855, 0, 0, 0, 5200, 0, 0 };
+                Func<long[], string> header = data =>
+                {
+                    h.Set("currentData", data);
+                    h.Call("setRightHandStockPrice");
+                    return h.Get<Label>("label183").Text;
+                };
                 h.Set("currentStockNo", "1101");
-                h.Set("currentData", data);
                 h.Set("MIN5_DATA", true);
-                h.Call("setRightHandStockPrice");
-                Assert.Equal("52.00 漲 2.00\n漲停 55.00 跌停 45.00", h.Get<Label>("label183").Text);
+                // MMDDhhmm keys: two bars on 17 March, two on 18 March
+                Assert.Equal("52.00 漲 2.00\n漲停 55.00 跌停 45.00", header(new long[] {
+                    3171325, 0, 0, 0, 4000, 0, 0,   3171330, 0, 0, 0, 5000, 0, 0,
+                    3180850, 0, 0, 0, 5100, 0, 0,   3180855, 0, 0, 0, 5200, 0, 0 }));
+
+                // only today's bars: the close comes from the day records up to 17 March, past today's
+                // record that the updater may already have added
+                h.WriteDat("data/DAY/1101.dat", 1050316, 0, 0, 0, 4800, 0, 1050317, 0, 0, 0, 5000, 0, 1050318, 0, 0, 0, 5200, 0);
+                Assert.Equal("52.00 漲 2.00\n漲停 55.00 跌停 45.00", header(new long[] {
+                    3180850, 0, 0, 0, 5100, 0, 0,   3180855, 0, 0, 0, 5200, 0, 0 }));
             }
         }
 
