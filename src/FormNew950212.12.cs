@@ -422,6 +422,7 @@ namespace stockChartUser
             // form closes.
             if (trd_getRealTimePriceSQL != null)
                 trd_getRealTimePriceSQL.Abort();
+            trd_getRealTimePriceSQL?.Join();
             if ((trd_getRealTimePriceSQL == null) || (!trd_getRealTimePriceSQL.IsAlive))
             {
                 trd_getRealTimePriceSQL = new Thread(getRealTimePriceSQL);
@@ -431,6 +432,7 @@ namespace stockChartUser
             //用ＳＱＬ刷盤ＨＯＴＥＬＴＳ＆ＷＴＩＨＯＴＥＬ
             if (trd_getRealTimePriceSQL_HOTELS != null)
                 trd_getRealTimePriceSQL_HOTELS.Abort();
+            trd_getRealTimePriceSQL_HOTELS?.Join();
             if ((trd_getRealTimePriceSQL_HOTELS == null) || (!trd_getRealTimePriceSQL_HOTELS.IsAlive))
             {
                 trd_getRealTimePriceSQL_HOTELS = new Thread(getRealTimePriceSQL_HOTELS_FOR_p234832051);
@@ -440,6 +442,7 @@ namespace stockChartUser
             //用ＳＱＬ刷盤ＩＤＸＷＴ
             if (trd_getRealTimePriceSQL_IDXWT != null)
                 trd_getRealTimePriceSQL_IDXWT.Abort();
+            trd_getRealTimePriceSQL_IDXWT?.Join();
             if ((trd_getRealTimePriceSQL_IDXWT == null) || (!trd_getRealTimePriceSQL_IDXWT.IsAlive))
             {
                 trd_getRealTimePriceSQL_IDXWT = new Thread(getRealTimePriceSQL_IDXWT);

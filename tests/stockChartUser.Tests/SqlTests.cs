@@ -114,6 +114,26 @@ namespace stockChartUser.Tests
         }
 
         [Fact]
+        public void PickingTheSqlRefreshAgainKeepsRefreshing()
+        {
+            Quote("T9901", "測試甲", "TSE", 1000, 1050, 300);
+            Bar("T9901", today + 901, 1000, 1020, 990, 1010, 100);
+            h.Set("currentStockNo", "T9901");
+            h.Get<MenuItem>("menuItem234").PerformClick();
+            try
+            {
+                Assert.True(WaitFor(() => ReadDat("data/MIN5/T9901.dat").Length == 6));
+                h.Get<MenuItem>("menuItem234").PerformClick();
+                Bar("T9901", today + 906, 1030, 1060, 1025, 1055, 50);
+                Assert.True(WaitFor(() => ReadDat("data/MIN5/T9901.dat").Length == 12));
+            }
+            finally
+            {
+                StopRefresh();
+            }
+        }
+
+        [Fact]
         public void InOneMinuteModeTheFuturesRefreshAsksForTheirDatabaseCode()
         {
             Sql("INSERT INTO stocks VALUES ('WTXc1', '台指期', 'FUT') ON CONFLICT DO NOTHING");
