@@ -275,7 +275,7 @@ namespace stockChartUser
         /// </summary>
         private void toolBar_case3()
         {
-            if (currentStockNo == null)
+            if (currentStockNo == null || currentData == null)
             {
                 return;
             }
@@ -411,6 +411,11 @@ namespace stockChartUser
         /// </summary>
         private void toolBar_case6()
         {
+            if (currentData == null)
+            {
+                return;
+            }
+
             if (MIN1_DATA)
             {
                 DAYSHIFT = DAYSHIFT + 10;
@@ -466,6 +471,11 @@ namespace stockChartUser
         /// </summary>
         private void toolBar_case7()
         {
+            if (currentData == null)
+            {
+                return;
+            }
+
             if (MIN1_DATA)
             {
                 DAYSHIFT = DAYSHIFT + 1;
@@ -846,12 +856,12 @@ namespace stockChartUser
             drawMain_OLD();
         }
         /// <summary>
-        /// Repeats the whole redraw until one pass completes without an exception. The loop exits
-        /// only through the break at the end of the try, so a failure that keeps recurring never
-        /// returns.
+        /// Repeats the whole redraw until one pass completes without an exception, at most three
+        /// passes in all, so a failure that keeps recurring ends the redraw instead of hanging.
         /// </summary>
         private void drawMain_OLD()
         {
+            int tries = 0;
             while (true)
             {
                 try
@@ -859,16 +869,16 @@ namespace stockChartUser
                     Graphics g;
                     g = g_backImg_powerKLine;
                     g.Clear(Color.Black);
-                    g.DrawRectangle(new Pen(Color.DarkGray), 0, 0, panelWidth - 1, panelHeight - 1);
+                    g.DrawRectangle(Pens.DarkGray, 0, 0, panelWidth - 1, panelHeight - 1);
 
 
                     g = g_backImg_KLine;
                     g.Clear(Color.Black);
-                    g.DrawRectangle(new Pen(Color.DarkGray), 0, 0, panelWidth - 1, panelHeight - 1);
+                    g.DrawRectangle(Pens.DarkGray, 0, 0, panelWidth - 1, panelHeight - 1);
 
                     g = g_backImg_redAndGreenKline;
                     g.Clear(Color.Black);
-                    g.DrawRectangle(new Pen(Color.DarkGray), 0, 0, panelWidth - 1, panelHeight - 1);
+                    g.DrawRectangle(Pens.DarkGray, 0, 0, panelWidth - 1, panelHeight - 1);
 
                     // Grid lines are drawn before the bars, so bars paint over them.
                     if (menuItem248.Checked == true)
@@ -896,7 +906,7 @@ namespace stockChartUser
                     //保持輔助線置底
                     g = gAmount;
                     g.Clear(Color.Black);
-                    g.DrawRectangle(new Pen(Color.DarkGray), 0, 0, panel4.Width - 1, panel4.Height - 1);
+                    g.DrawRectangle(Pens.DarkGray, 0, 0, panel4.Width - 1, panel4.Height - 1);
 
                     g = gMonth;
                     g.Clear(Color.Black);
@@ -1181,7 +1191,8 @@ namespace stockChartUser
                 }
                 catch (Exception)
                 {
-                    continue;
+                    if (++tries < 3)
+                        continue;
                 }
                 break;
             }

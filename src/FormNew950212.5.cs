@@ -81,10 +81,10 @@ namespace stockChartUser
 						(0, 0, 10, 10), Color.Aqua, Color.Aqua, 60);
 
 					long twstockper = getStockPer(currentStockNo);
-					// getStockPer returns the ratio scaled by 100. The fraction is printed without
-					// a leading zero, so 1205 shows as "12.5", not "12.05".
+					// getStockPer returns the ratio scaled by 100. The fraction is printed with
+					// two digits, so 1205 shows as "12.05".
 					g.DrawString("本益比 " + twstockper / 100 + "." +
-							   twstockper % 100, new Font("新細明體", 14f),
+							   (twstockper % 100).ToString("00"), new Font("新細明體", 14f),
 							   br, 32f, 30f);
 
 					if (!MIN1_DATA && !MIN5_DATA)
@@ -361,7 +361,7 @@ namespace stockChartUser
 					}
 
 					// draw buy sell signal
-					if (draw_Buy_Sell_Signal_for_RedGreen_LINE)
+					if (draw_Buy_Sell_Signal_for_RedGreen_LINE && yCount >= rgMonth_NEW)
 					{
 						// Buy and sell markers are not drawn when userName contains this string.
 						if (userName.IndexOf("user0000001") < 0)
@@ -370,7 +370,7 @@ namespace stockChartUser
 							// bar closed above its SAR. For 1-minute data, a bar whose previous
 							// bar's time part is 846 is also marked when the close is below SAR.
 							// This reads the previous bar through yCount - 7, so the oldest bar
-							// can index out of range; the outer catch then ends the whole drawing.
+							// gets no marker.
 							if (
 								(currentData[yCount + rgClose] < currentData_SAR[yCount / rgMonth_NEW]
 					   && currentData[yCount - rgMonth_NEW + rgClose] > currentData_SAR[yCount / rgMonth_NEW - 1])
@@ -609,11 +609,11 @@ namespace stockChartUser
 					}
 
 					//drawAVG AVG AVG AVG AVG AVG AVG AVG AVG AVG AVG AVG AVG
-					if (ifDrawAvg == true)
+					if (ifDrawAvg == true && yCount / 7 >= 1)
 					{
 						// Each segment joins this bar's centre to the previous bar's centre, one
-						// step of kLineWidth + gapWidth to the left. At yCount / 7 == 0 the index
-						// -1 throws, which the outer catch ends.
+						// step of kLineWidth + gapWidth to the left. The oldest bar, yCount / 7 ==
+						// 0, has no previous bar and gets no segment.
 						g.DrawLine(new Pen(Color.White, 2f),
 							s + kLineWidth / 2,
 						   yAvgSlow[yCount / 7],//forYieldH
@@ -690,7 +690,7 @@ namespace stockChartUser
 
 					}
 
-					if (IF_CAN_DRAW_HIGH_LOW)
+					if (IF_CAN_DRAW_HIGH_LOW && yCount / 7 >= 1)
 					{
 						g.DrawLine(new Pen(Color.White, 1f),
 							s + kLineWidth / 2,
@@ -704,7 +704,7 @@ namespace stockChartUser
 						   y_LOW[yCount / 7 - 1]);//forYieldH
 					}
 
-					if (IF_CAN_DRAW_HIGH_LOW_FOR_RED_GREEN_LINE)
+					if (IF_CAN_DRAW_HIGH_LOW_FOR_RED_GREEN_LINE && yCount / 7 >= 1)
 					{
 						g.DrawLine(new Pen(Color.White, 1f),
 							s + kLineWidth / 2,

@@ -124,9 +124,9 @@ namespace stockChartUser {
                     if (!MIN1_DATA)
                     {
                         stockPer = getStockPer(currentStockNo);
-                        // stockPer holds the ratio times 100. The remainder is not zero-padded, so
-                        // 1205 prints as "12.5" and not "12.05".
-                        g.DrawString("本益比 " + (stockPer / 100) + "." + stockPer % 100, new Font("新細明體", 14.0f),
+                        // stockPer holds the ratio times 100. The remainder is zero-padded to two
+                        // digits, so 1205 prints as "12.05".
+                        g.DrawString("本益比 " + (stockPer / 100) + "." + (stockPer % 100).ToString("00"), new Font("新細明體", 14.0f),
                             lgbTextPrice, 32, 30);
                     }
 
@@ -282,9 +282,8 @@ namespace stockChartUser {
 
                     }
                     // Draws line segments for the slow and fast averages back to the previous
-                    // record. This reads index i - 1 with no check, so at record 0 the exception
-                    // ends the whole draw.
-                    if (IF_CAN_CHANGE_PARAMETER)
+                    // record. Record 0 has no previous record and gets no segment.
+                    if (IF_CAN_CHANGE_PARAMETER && yCount / daysNum >= 1)
                     {
                         g.DrawLine(new Pen(Color.White, 2f), right + kLineWidth / 2, yAvgSlow[yCount / daysNum],
                             right - kLineWidth / 2 - gapWidth, yAvgSlow[yCount / daysNum - 1]);
@@ -375,9 +374,9 @@ namespace stockChartUser {
 
                     if (comboBox1.SelectedIndex == 0) ifFirstPlaySound = false;
                     // For 1-minute data, signals start only after record 14. With menuItem70 also
-                    // checked, they start only after record 15. Other data types are not gated by
-                    // this.
-                    if (yCount > daysNum * 14 || !MIN1_DATA)
+                    // checked, they start only after record 15. Other data types start at record
+                    // 1, since each test reads the record before.
+                    if ((yCount > daysNum * 14 || !MIN1_DATA) && yCount >= daysNum)
                     {
                         if (yCount > daysNum * 15 || !MIN1_DATA || !menuItem70.Checked)
                         {
@@ -869,7 +868,7 @@ namespace stockChartUser {
                 if (lastSignal)
                 {
                     // The loop stops before index 0, because each test reads index i - 1.
-                    while (yCount / daysNum - 1 > 0)
+                    while (yCount / daysNum - 1 >= 0)
                     {
                         if (currentDataNDayAvgFast[yCount / daysNum] > currentDataNDayAvgSlow[yCount / daysNum] && currentDataNDayAvgFast[yCount / daysNum - 1] <= currentDataNDayAvgSlow[yCount / daysNum - 1])
                         {

@@ -76,7 +76,7 @@ namespace stockChartUser
                         // example, 1523 is shown as "15.23". This line is not shown for 1-minute
                         // data.
                         stockPER = getStockPer(currentStockNo);
-                        graph.DrawString("本益比 " + stockPER / 100 + "." + (stockPER % 100),
+                        graph.DrawString("本益比 " + stockPER / 100 + "." + (stockPER % 100).ToString("00"),
                             new System.Drawing.Font("新細明體", 14), brush, 32, 30);
                     }
                     // The title comes from menuItem26 for data that is neither 1-minute nor
@@ -320,8 +320,8 @@ namespace stockChartUser
 
                     // Connects this bar's midpoint on each average to the midpoint of the bar to
                     // its left (bar number minus 1). White is the slow average and yellow is the
-                    // fast one.
-                    if (IF_CAN_CHANGE_PARAMETER)
+                    // fast one. Bar 0 has no bar to its left.
+                    if (IF_CAN_CHANGE_PARAMETER && (yCount / dayPerAvgLine) >= 1)
                     {
                         graph.DrawLine(new System.Drawing.Pen(System.Drawing.Color.White, 2),
                         index + (kLineWidth / 2),
@@ -432,7 +432,7 @@ namespace stockChartUser
                     }
                     //*************************以上是畫量
 
-                    if ((yCount > dayPerAvgLine * 14 || !MIN1_DATA)
+                    if ((yCount > dayPerAvgLine * 14 || !MIN1_DATA) && yCount >= dayPerAvgLine
                         && (yCount > dayPerAvgLine * 15 || !MIN1_DATA || !menuItem70.Checked))
                     {
                         // ifBuyAndSellCorrect chooses the signal polarity. When true, the fast
@@ -997,13 +997,13 @@ namespace stockChartUser
                 }
                 // No crossing was found among the bars on screen. The search continues backward
                 // from where the drawing stopped, using plain up/down crossings and ignoring
-                // polarity and the forced rule. It goes down to bar 2 and stops at the first
+                // polarity and the forced rule. It goes down to bar 1 and stops at the first
                 // crossing found.
                 if (lastSignal)
                 {
-                    // The loop ends once the bar number minus 1 reaches 0, so the comparison with
-                    // the bar to the left never reads index -1.
-                    while ((yCount / dayPerAvgLine - 1) > 0)
+                    // The loop ends once the bar number minus 1 goes below 0, so the comparison
+                    // with the bar to the left never reads index -1.
+                    while ((yCount / dayPerAvgLine - 1) >= 0)
                     {
                         if ((currentDataNDayAvgFast[yCount / dayPerAvgLine] > currentDataNDayAvgSlow[yCount / dayPerAvgLine])
                             && (currentDataNDayAvgFast[yCount / dayPerAvgLine - 1]) <= currentDataNDayAvgSlow[yCount / dayPerAvgLine - 1])

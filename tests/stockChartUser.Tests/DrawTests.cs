@@ -244,6 +244,46 @@ namespace stockChartUser.Tests
                 Assert.Equal(snapped, (long)h.Call("setPriceToStockPrice", price));
         }
 
+        /// <summary>
+        /// The header line at (32, 30) must look as if <paramref name="text"/> had been drawn alone there
+        /// with the charts' font and brush: compared pixel by pixel around the text.
+        /// </summary>
+        static void AssertHeaderText(Bitmap chart, string text)
+        {
+            using (Bitmap expected = new Bitmap(chart.Width, chart.Height))
+            using (Graphics g = Graphics.FromImage(expected))
+            {
+                g.Clear(Color.Black);
+                g.DrawString(text, new Font("新細明體", 14f), new System.Drawing.Drawing2D.LinearGradientBrush(
+                    new Rectangle(0, 0, 10, 10), Color.Aqua, Color.Aqua, 60f), 32f, 30f);
+                Size box = g.MeasureString(text + "00", new Font("新細明體", 14f)).ToSize();
+                for (int x = 32; x < 32 + box.Width; x++)
+                    for (int y = 30; y < 30 + box.Height * 3 / 4; y++)
+                        Assert.True(expected.GetPixel(x, y) == chart.GetPixel(x, y), text + " differs at " + x + "," + y);
+            }
+        }
+
+        [Fact]
+        public void ThePeRatioInTheHeaderKeepsTwoDecimalsOnEachChart()
+        {
+            using (FormHarness h = new FormHarness())
+            {
+                h.Set("DAYSHIFT", 0);
+                // 20 bars fill only the right of the chart, so the header's corner stays clear
+                h.WriteDat("data/DAY/1101.dat", Enumerable.Range(0, 20).SelectMany(i => new long[] { 1050301 + i, 5000, 5050, 4950, 5000 + i, 1000 }).ToArray());
+                System.IO.File.WriteAllText(System.IO.Path.Combine(h.Directory, "data/per.txt"), "1101 1205\n");
+                h.Form.Show();
+                h.Call("user_choose_stock_change_stock", "1101 台泥");
+                h.Get<MenuItem>("menuItem34").PerformClick();   // one chart: the header carries the P/E
+                AssertHeaderText(h.Get<Bitmap>("backImg_redAndGreenKline"), "本益比 12.05");
+                AssertHeaderText(h.Get<Bitmap>("backImg_powerKLine"), "本益比 12.05");
+                h.Set("multiPIC", true);
+                h.Set("multiPIC_for_KLine_And_PowerKline", true);
+                h.Call("setSize");
+                AssertHeaderText(h.Get<Bitmap>("backImg_powerKLine"), "本益比 12.05");
+            }
+        }
+
         [Fact]
         public void GridLinesFallOnThePriceLabelDivisions()
         {

@@ -230,6 +230,32 @@ namespace stockChartUser.Tests
         }
 
         [Fact]
+        public void WithTheAverageRightAShortHistoryIsDrawnToItsOldestBar()
+        {
+            Sql("INSERT INTO accounts VALUES ('sqlboth', 1, 1)");
+            // 20 days from Wednesday 2016-03-02: the charts reach the oldest bar, which gets a Wednesday line
+            h.WriteDat("data/DAY/T9901.dat", Enumerable.Range(0, 20).SelectMany(i => new long[] { 1050302 + i, 5000, 5050, 4950, 5000 + i, 1000 }).ToArray());
+            h.Set("DAYSHIFT", 0);
+            h.Form.Show();
+            h.Get<MenuItem>("menuItem216").Checked = true;
+            h.Get<MenuItem>("menuItem242").Checked = false;
+            h.Call("user_choose_stock_change_stock", "T9901");
+            int step = h.Get<int>("kLineWidth") + h.Get<int>("gapWidth");
+            int x = h.Get<int>("panelWidth") - 1 - h.Get<int>("kLineWidth") - h.Get<int>("SHIFT_LEFT_GAP") - 19 * step + h.Get<int>("kLineWidth") / 2;
+            Func<bool> oldestLine = () =>
+            {
+                Bitmap chart = h.Get<Bitmap>("backImg_powerKLine");
+                return Enumerable.Range(1, chart.Height - 2).Any(y => chart.GetPixel(x, y).ToArgb() == Color.LightBlue.ToArgb());
+            };
+            Assert.True(h.Get<bool>("IF_CAN_CHANGE_PARAMETER"));
+            Assert.True(oldestLine());                       // power K line
+            h.Set("multiPIC", true);
+            h.Set("multiPIC_for_KLine_And_PowerKline", true);
+            h.Call("setSize");
+            Assert.True(oldestLine());                       // power K line of the multi-picture mode
+        }
+
+        [Fact]
         public void AUserWithoutTheAverageRightOrUnknownToTheServerCannotDrawAverages()
         {
             Sql("INSERT INTO accounts VALUES ('sqlparameter', 1, 0)");

@@ -97,6 +97,14 @@ namespace stockChartUser.Tests
             Assert.Equal(5, h.Get<int>("kLineWidth"));
             Button(1);
             Assert.Equal(3, h.Get<int>("kLineWidth"));
+
+            // a code without data clears the chart: narrowing and scrolling older leave nothing to move
+            h.Call("user_choose_stock_change_stock", "9999");
+            Assert.Null(h.Get<long[]>("currentData"));
+            Button(3);
+            Button(6);
+            Button(7);
+            Assert.Equal(0, FormNew950212.DAYSHIFT);
         }
 
         [Fact]
