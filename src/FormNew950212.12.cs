@@ -91,12 +91,12 @@ namespace stockChartUser
 
 
             arrow[5].X = x + kLineWidth / 4;
-            arrow[5].Y = yAvgSlow[yCount / NEXT] + 2 + 5 + 10;
+            arrow[5].Y = yAvgSlow[yCount / NEXT] + 2 + 5;
 
 
-            // The last point reaches 5 px left of the candle's x.
-            arrow[6].X = x - 5;
-            arrow[6].Y = yAvgSlow[yCount / NEXT] + 2 + 5 + 10;
+            // The last point is the head's left corner, at the candle's x.
+            arrow[6].X = x;
+            arrow[6].Y = yAvgSlow[yCount / NEXT] + 2 + 5;
 
 
 
@@ -760,9 +760,9 @@ namespace stockChartUser
 
                     // Prices are scaled by 100 into long, e.g. "52.35" becomes 5235, so
                     // calculate_3_price and calculate_5_price_GOLD_SEPRATE work in integers. The
-                    // cast truncates, so binary rounding can give one less.
-                    long ying_high = (long)(Convert.ToDouble(label196.Text) * 100);
-                    long ying_low = (long)(Convert.ToDouble(label197.Text) * 100);
+                    // product is rounded, since binary fractions can fall just below the cent.
+                    long ying_high = (long)Math.Round(Convert.ToDouble(label196.Text) * 100);
+                    long ying_low = (long)Math.Round(Convert.ToDouble(label197.Text) * 100);
 
 
                     // Levels are computed only when the high is strictly above the low. Equal or
@@ -904,11 +904,11 @@ namespace stockChartUser
                     // from 0 to the form's Width. Both extents can exceed the panel.
                     if (x1 == x2)//垂直線
                     {
-                        g.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Yellow, 1.0f), x1, 0, x1, this.Height);
+                        g.DrawLine(System.Drawing.Pens.Yellow, x1, 0, x1, this.Height);
                     }
                     else if (y1 == y2)//水平線
                     {
-                        g.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Yellow, 1.0f), 0, y1, this.Width, y1);
+                        g.DrawLine(System.Drawing.Pens.Yellow, 0, y1, this.Width, y1);
 
                     }
                     else if (m2 < 0)//像　　正的斜率/
@@ -917,7 +917,7 @@ namespace stockChartUser
                         // The products such as x1 * y2 are computed in int before the float cast.
                         int temp05 = (int)((float)(x1 * y2 - x2 * y1) / (float)(x1 - x2));
                         int temp06 = (int)((float)(x2 * y1 - x1 * y2) / (float)(y1 - y2));
-                        g.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Yellow, 1.0f), 0, temp05, temp06, 0);
+                        g.DrawLine(System.Drawing.Pens.Yellow, 0, temp05, temp06, 0);
                     }
                     else//像 負的斜率 ＼
                     {
@@ -925,7 +925,7 @@ namespace stockChartUser
                         int temp05 = (int)((float)(x1 * y2 - x2 * y1) / (float)(x1 - x2));
                         // x at y = Height comes from x1 + (Height - y1) * (x2 - x1) / (y2 - y1).
                         int temp06 = (int)((float)((this.panel1.Height - y1) * (x2 - x1)) / (float)(y2 - y1)) + x1;
-                        g.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Yellow, 1.0f), 0, temp05, temp06, this.panel1.Height);
+                        g.DrawLine(System.Drawing.Pens.Yellow, 0, temp05, temp06, this.panel1.Height);
                     }
 
                 }
@@ -998,6 +998,7 @@ namespace stockChartUser
 
                 }
                 //加回來
+                g.Dispose();
                 this.panel1.BackgroundImage = temppp;
                 // The points are restored from the clone taken before the queue was drained.
                 this.mouseLineQueue_panel1 = (Queue)savedMouseLineQueue.Clone();
@@ -1066,6 +1067,7 @@ namespace stockChartUser
 
                 }
                 //加回來
+                g.Dispose();
                 this.panel7.BackgroundImage = temppp;
                 this.mouseLineQueue_panel7 = (Queue)savedMouseLineQueue.Clone();
             }

@@ -48,11 +48,10 @@ namespace stockChartUser
                 }
                 // Layout runs only for a form taller than 200 pixels. canMouseMove stays false
                 // while controls are being moved. Only the assignment after this block and the
-                // catch turn it back on. The early returns below leave that block, so they skip
-                // it.
+                // catch turn it back on. The early returns below come before it is cleared, so
+                // they leave it on.
                 if (this.Size.Height > 200)
                 {
-                    canMouseMove = false;
                     loadPer();
                     // The 50 is a margin, and groupBox3 is kept out of the usable width. The
                     // returns stop layout when nothing would fit, which avoids zero or negative
@@ -67,6 +66,7 @@ namespace stockChartUser
                     {
                         return;
                     }
+                    canMouseMove = false;
                     this.panel2.BackColor = Color.White;
                     this.panel3.BackColor = Color.White;
                     this.panel5.BackColor = Color.White;
@@ -370,6 +370,13 @@ namespace stockChartUser
                     {
                         this.panel4.SetBounds(panel1.Bounds.X, toolBar1.Height + this.label9.Height + 8 + panel1.Height, panel1.Width, this.Height - statusBar1.Height - toolBar1.Height - 105 - panel1.Height - moveToPanel6Height);
                     }
+                    // A non-positive remainder is replaced with 200 before panel6 is placed below
+                    // panel4 and before backImgAmount is created, so that Bitmap gets a positive
+                    // height.
+                    if (this.panel4.Height <= 0)
+                    {
+                        panel4.Height = 200;
+                    }
                     // panel6 must be placed after panel4, because it is positioned from panel4's
                     // final bottom edge.
                     panel6.SetBounds(panel1.Bounds.X, this.panel4.Bounds.Y + this.panel4.Height, panel1.Width, panel6.Height);
@@ -382,13 +389,6 @@ namespace stockChartUser
                     backImg_powerKLine = new Bitmap(panelWidth, panelHeight);
                     backImg_KLine = new Bitmap(panelWidth, panelHeight);
                     backImg_redAndGreenKline = new Bitmap(panelWidth, panelHeight);
-                    
-                    // A non-positive remainder is replaced with 200 before backImgAmount is
-                    // created, so that Bitmap gets a positive height.
-                    if (this.panel4.Height <= 0)
-                    {
-                        panel4.Height = 200;
-                    }
 
                     backImgAmount = new Bitmap(panel4.Width, panel4.Height);
                     backImgMonth = new Bitmap(panel6.Width, panel6.Height);
@@ -415,6 +415,8 @@ namespace stockChartUser
                     ppoints[2].Y = macd_b1.Height - 1;
                     System.Drawing.Drawing2D.LinearGradientBrush b2 = new System.Drawing.Drawing2D.LinearGradientBrush(ppoints[0], ppoints[1], Color.Yellow, Color.Yellow);
                     gmacd_b1.FillPolygon(b2, ppoints);
+                    b2.Dispose();
+                    if (this.label61.Image != null) this.label61.Image.Dispose();
                     this.label61.Image = macd_b1;
 
                     ppoints = new Point[3];
@@ -426,6 +428,10 @@ namespace stockChartUser
                     ppoints[2].Y = macd_s1.Height - 1;
                     b2 = new System.Drawing.Drawing2D.LinearGradientBrush(ppoints[0], ppoints[1], Color.White, Color.White);
                     gmacd_s1.FillPolygon(b2, ppoints);
+                    b2.Dispose();
+                    gmacd_b1.Dispose();
+                    gmacd_s1.Dispose();
+                    if (this.label62.Image != null) this.label62.Image.Dispose();
                     this.label62.Image = macd_s1;
                     #endregion
 

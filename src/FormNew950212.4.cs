@@ -103,8 +103,7 @@ namespace stockChartUser
                                               (double)currentData[buyOrSellIndex * NEXT + (int)CLOSE] * 100);
                         // For these symbols, and for any symbol in MIN1_DATA mode, label82 is
                         // scaled by the fixed factors below instead of the price ratio. The sell
-                        // branch tests WTXc1 alone and uses a different divisor, so the two
-                        // branches are not mirror images here.
+                        // branch uses the same test and factors.
                         if (currentStockNo.Equals("WTXc1")|| MIN1_DATA)
                         {
                             // Integer difference times 200.0 forces double arithmetic, so no long
@@ -183,11 +182,11 @@ namespace stockChartUser
                         // raises the star rating.
                         zzz = ((double)(-currentData[yCount + (int)CLOSE] + currentData[buyOrSellIndex * NEXT + (int)CLOSE]) /
                                               (double)currentData[buyOrSellIndex * NEXT + (int)CLOSE] * 100);
-                        // Unlike the buy branch, MIN1_DATA does not select this case, and the
-                        // divisor is different.
-                        if (currentStockNo.Equals("WTXc1"))
+                        // As in the buy branch, MIN1_DATA also selects this case, with the same
+                        // divisor.
+                        if (currentStockNo.Equals("WTXc1") || MIN1_DATA)
                         {
-                            double eeee = (-currentData[yCount + (int)CLOSE] + currentData[buyOrSellIndex * NEXT + (int)CLOSE]) * 200.0 / 120000.0;
+                            double eeee = (-currentData[yCount + (int)CLOSE] + currentData[buyOrSellIndex * NEXT + (int)CLOSE]) * 200.0 / 110000.0;
                             label82.Text = ((int)(eeee * 10) / 10.0).ToString() + " %";
                         }
                         else if (currentStockNo.Equals("WTEc1"))

@@ -131,7 +131,7 @@ namespace stockChartUser
                             if(p_head[2].Y > panel1.Height) {p_head[2].Y=p_head[2].Y-20;p_head[1].Y=p_head[1].Y-20;p_head[0].Y=p_head[0].Y-20; }
                             LinearGradientBrush brush = new LinearGradientBrush(p_head[0],p_head[1],Color.Yellow,Color.Yellow);
                             graphc.FillPolygon(brush,p_head);
-                            if(p_head[2].Y >= panel1.Height) { LinearGradientBrush brush3 = new LinearGradientBrush(new Rectangle(0,0,10,10),Color.Yellow,Color.Yellow,60); graphc.DrawString("買進訊號",new Font("新細明體",12),brush3,p_head[1].X,p_head[0].Y-20); } else{ LinearGradientBrush brush2 = new LinearGradientBrush(new Rectangle(0,0,10,10),Color.Yellow,Color.Yellow,60); graphc.DrawString("買進訊號",new Font("新細明體",12),brush2,p_head[1].X,p_head[1].Y+2); }
+                            if(y[yCount+LOW]+20 > panel1.Height) { LinearGradientBrush brush3 = new LinearGradientBrush(new Rectangle(0,0,10,10),Color.Yellow,Color.Yellow,60); graphc.DrawString("買進訊號",new Font("新細明體",12),brush3,p_head[1].X,p_head[0].Y-20); } else{ LinearGradientBrush brush2 = new LinearGradientBrush(new Rectangle(0,0,10,10),Color.Yellow,Color.Yellow,60); graphc.DrawString("買進訊號",new Font("新細明體",12),brush2,p_head[1].X,p_head[1].Y+2); }
                         }
                         else if(yAvgFast[yCount/NEXT]>yAvgSlow[yCount/NEXT] && yAvgFast[yCount/NEXT-1]<=yAvgSlow[yCount/NEXT-1])
                         {
@@ -152,7 +152,7 @@ namespace stockChartUser
                             if(p_head[2].Y < 0) {p_head[2].Y=p_head[2].Y+20;p_head[1].Y=p_head[1].Y+20;p_head[0].Y=p_head[0].Y+20; }
                             LinearGradientBrush brush = new LinearGradientBrush(p_head[0],p_head[1],Color.White,Color.White);
                             graphc.FillPolygon(brush,p_head);
-                            if(p_head[2].Y <= 0) { LinearGradientBrush brush3 = new LinearGradientBrush(new Rectangle(0,0,10,10),Color.White,Color.White,60); graphc.DrawString("賣出訊號",new Font("新細明體",12),brush3,p_head[1].X,p_head[0].Y+2); } else{ LinearGradientBrush brush2 = new LinearGradientBrush(new Rectangle(0,0,10,10),Color.White,Color.White,60); graphc.DrawString("賣出訊號",new Font("新細明體",12),brush2,p_head[1].X,p_head[1].Y-20); }
+                            if(y[yCount+HIGH]-20 < 0) { LinearGradientBrush brush3 = new LinearGradientBrush(new Rectangle(0,0,10,10),Color.White,Color.White,60); graphc.DrawString("賣出訊號",new Font("新細明體",12),brush3,p_head[1].X,p_head[0].Y+2); } else{ LinearGradientBrush brush2 = new LinearGradientBrush(new Rectangle(0,0,10,10),Color.White,Color.White,60); graphc.DrawString("賣出訊號",new Font("新細明體",12),brush2,p_head[1].X,p_head[1].Y-20); }
                         }
                     }
 
@@ -181,6 +181,9 @@ namespace stockChartUser
                     yCount = yCount - NEXT;
                     count_x = count_x - (kLineWidth+gapWidth);
                 }
+                graphc.Dispose();
+                graphc_amount.Dispose();
+                graphc_month.Dispose();
             }
             #endregion
 

@@ -81,8 +81,8 @@ namespace stockChartUser
         {
             try
             {
-                long ying_high = (long)(Convert.ToDouble(label196.Text) * 100);
-                long ying_low = (long)(Convert.ToDouble(label197.Text) * 100);
+                long ying_high = (long)Math.Round(Convert.ToDouble(label196.Text) * 100);
+                long ying_low = (long)Math.Round(Convert.ToDouble(label197.Text) * 100);
                 if (ying_high <= ying_low)
                     return;
                 using (Graphics g = Graphics.FromImage(bmp))

@@ -405,7 +405,8 @@ namespace stockChartUser
 
         /// <summary>
         /// Dates below year 1000 are taken as offsets from 1911, e.g. year 105 becomes 2016, then
-        /// weeks are counted with the zh-TW week rule and Sunday as first day.
+        /// weeks are counted with the zh-TW week rule and Sunday as first day. A date takes the
+        /// number of its week's Sunday, so a week that crosses New Year keeps one number.
         /// </summary>
         private int getNumOfWeek(long year, long month, long day)
         {
@@ -421,7 +422,7 @@ namespace stockChartUser
             DayOfWeek myFirstDOW = DayOfWeek.Sunday;
             // An invalid month or day throws here.
             DateTime dt = new DateTime((int)year, (int)month, (int)day);
-            int weekNo = myCal.GetWeekOfYear(dt, myCWR, myFirstDOW);
+            int weekNo = myCal.GetWeekOfYear(dt.AddDays(-(int)dt.DayOfWeek), myCWR, myFirstDOW);
             
             return weekNo;
         }
