@@ -22,23 +22,14 @@ namespace stockChartUser
             private void drawPowerKLineKD()
             {
                 if(y==null) return;
-                // The raw data supplies the dates for month labels, while y holds the matching
+                // currentData supplies the dates for month labels, while y holds the matching
                 // pixel coordinates.
-                long[] source = currentData;
                 Graphics graphc = Graphics.FromImage(backImg_powerKLine);
 
                 Graphics graphc_amount = Graphics.FromImage(backImgAmount);
 
                 Graphics graphc_month = Graphics.FromImage(backImgMonth);
 
-                int TIME = 0;
-                int OPEN = TIME+1;
-                int HIGH = OPEN+1;
-                int LOW = HIGH+1;
-                int CLOSE = LOW+1;
-                int AMOUNT = CLOSE+1;
-
-                int NEXT = 7; //OPEN,HIGH,LOW,CLOSE,LOTS
                 int WIDTH = 1;
                 int showDays = backImg_powerKLine.Width/(kLineWidth+gapWidth);
 
@@ -163,12 +154,12 @@ namespace stockChartUser
                         long small;
                         long smallb;
 
-                        // TIME is read as a number whose value/10000 gives the leading part and
+                        // DATE is read as a number whose value/10000 gives the leading part and
                         // whose value/100%100 gives the month; a label is drawn only where this
                         // changes from the previous record.
-                        big = source[yCount+TIME]/10000;
-                        small = source[yCount+TIME]/100%100;
-                        smallb = source[yCount-NEXT+TIME]/100%100; //前一日
+                        big = currentData[yCount+DATE]/10000;
+                        small = currentData[yCount+DATE]/100%100;
+                        smallb = currentData[yCount-NEXT+DATE]/100%100; //前一日
                         if(small!=smallb)
                         {
                             LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(0,0,10,10),Color.Aqua,Color.Aqua,60);

@@ -10,12 +10,12 @@ namespace stockChartUser {
 
         #region 力道K線
         /// <summary>
-        /// Draws the indicator panel from right to left. Each bar covers one record of daysNum (7)
+        /// Draws the indicator panel from right to left. Each bar covers one record of NEXT (7)
         /// longs in y, and record i's averages sit at index i in yAvgFast, yAvgSlow and the
-        /// currentDataNDayAvg arrays, with i = yCount / daysNum. Any exception ends the drawing
+        /// currentDataNDayAvg arrays, with i = yCount / NEXT. Any exception ends the drawing
         /// early, but canDrawLine is still set back to true.
         /// </summary>
-        private void drawPowerKLine(Graphics gSource)
+        private void drawPowerKLine(Graphics g)
         {
             // Reset on every redraw. It is set once, to the index of the newest crossover met
             // while walking back through the records.
@@ -47,16 +47,7 @@ namespace stockChartUser {
                 // With no y data nothing is drawn, and canDrawLine stays false because this return
                 // is not the exception path.
                 if (y == null) return;
-                long[] tmpDate = currentData;
 
-                Graphics g = gSource;
-                int datePlace = 0;
-                // Offsets inside one 7-long record: 1 and 4 are compared to pick the volume-bar
-                // colour, and 5 is the top of the volume bar.
-                const int lowPlace = 5;
-                const int highPlace = 4;
-                const int datePlace2 = 1;
-                const int daysNum = 7;
                 // The volume bar starts this many pixels above its top value, so even a
                 // zero-height bar shows as a 2-pixel bar.
                 const int backGroundAmount = 2;
@@ -64,7 +55,7 @@ namespace stockChartUser {
                 // yCount is the start of the newest record drawn. DAYSHIFT whole records at the
                 // end are skipped. For example, with y.Length 700 and DAYSHIFT 2, yCount = 700 - 7
                 // - 14 = 679, which is record 97.
-                yCount = y.Length - daysNum - DAYSHIFT * daysNum;
+                yCount = y.Length - NEXT - DAYSHIFT * NEXT;
 
                 System.Drawing.Drawing2D.LinearGradientBrush textBrushKLine =
                     new System.Drawing.Drawing2D.LinearGradientBrush(new System.Drawing.Rectangle(0, 0, 10, 10), Color.Aqua, Color.Aqua, 60f);
@@ -157,25 +148,25 @@ namespace stockChartUser {
                     // On screen a smaller y is higher up. Fast below slow here means green bars
                     // spanning from the slow line down to the fast line. Height = yAvgFast -
                     // yAvgSlow, which is positive.
-                    if (yAvgFast[yCount / daysNum] > yAvgSlow[yCount / daysNum])
+                    if (yAvgFast[yCount / NEXT] > yAvgSlow[yCount / NEXT])
                     {
                         // Mode 2 and mode 1 use different palettes but the same rule. A bar gets
                         // the first colour when the slow-minus-fast gap is smaller than the
                         // previous record's gap. The first record always gets the second colour.
                         if (powerKlineNormal == 2)
                         {
-                            if (yCount / daysNum >= 1 && currentDataNDayAvgSlow[yCount / daysNum] - currentDataNDayAvgFast[yCount / daysNum] < currentDataNDayAvgSlow[yCount / daysNum - 1] - currentDataNDayAvgFast[yCount / daysNum - 1])
+                            if (yCount / NEXT >= 1 && currentDataNDayAvgSlow[yCount / NEXT] - currentDataNDayAvgFast[yCount / NEXT] < currentDataNDayAvgSlow[yCount / NEXT - 1] - currentDataNDayAvgFast[yCount / NEXT - 1])
                             {
-                                rectPower = new Rectangle(right, yAvgSlow[yCount / daysNum],
-                                        kLineWidth, -yAvgSlow[yCount / daysNum] + yAvgFast[yCount / daysNum]);
+                                rectPower = new Rectangle(right, yAvgSlow[yCount / NEXT],
+                                        kLineWidth, -yAvgSlow[yCount / NEXT] + yAvgFast[yCount / NEXT]);
                                 lgbPowerTopRedLight =
                                     new System.Drawing.Drawing2D.LinearGradientBrush(rectPower, Color.LightGreen, Color.LightGreen, 60f);
                                 g.FillRectangle(lgbPowerTopRedLight, rectPower);
                             }
                             else
                             {
-                                rectPower = new Rectangle(right, yAvgSlow[yCount / daysNum],
-                                       kLineWidth, -yAvgSlow[yCount / daysNum] + yAvgFast[yCount / daysNum]);
+                                rectPower = new Rectangle(right, yAvgSlow[yCount / NEXT],
+                                       kLineWidth, -yAvgSlow[yCount / NEXT] + yAvgFast[yCount / NEXT]);
                                 lgbPowerTopBlue = new System.Drawing.Drawing2D.LinearGradientBrush(
                                     rectPower, color_for_powerkline_Green_multi_dark, color_for_powerkline_Green_multi_dark, 60f);
                                 g.FillRectangle(lgbPowerTopBlue, rectPower);
@@ -186,11 +177,11 @@ namespace stockChartUser {
                             // Stores the chosen mode in the registry. This runs once per bar
                             // drawn, not once per redraw.
                             writeRegistyKey("ifchangePowerKLine", "yes");
-                            if (yCount / daysNum >= 1 && currentDataNDayAvgSlow[yCount / daysNum] - currentDataNDayAvgFast[yCount / daysNum] < currentDataNDayAvgSlow[yCount / daysNum - 1] - currentDataNDayAvgFast[yCount / daysNum - 1])
+                            if (yCount / NEXT >= 1 && currentDataNDayAvgSlow[yCount / NEXT] - currentDataNDayAvgFast[yCount / NEXT] < currentDataNDayAvgSlow[yCount / NEXT - 1] - currentDataNDayAvgFast[yCount / NEXT - 1])
                             {
 
-                                rectPower = new Rectangle(right, yAvgSlow[yCount / daysNum],
-                                        kLineWidth, -yAvgSlow[yCount / daysNum] + yAvgFast[yCount / daysNum]);
+                                rectPower = new Rectangle(right, yAvgSlow[yCount / NEXT],
+                                        kLineWidth, -yAvgSlow[yCount / NEXT] + yAvgFast[yCount / NEXT]);
 
                                 lgbPowerTopRed =
                                     new System.Drawing.Drawing2D.LinearGradientBrush(rectPower, Color.DarkGreen, Color.DarkGreen, 60f);
@@ -198,8 +189,8 @@ namespace stockChartUser {
                             }
                             else
                             {
-                                rectPower = new Rectangle(right, yAvgSlow[yCount / daysNum],
-                                       kLineWidth, -yAvgSlow[yCount / daysNum] + yAvgFast[yCount / daysNum]);
+                                rectPower = new Rectangle(right, yAvgSlow[yCount / NEXT],
+                                       kLineWidth, -yAvgSlow[yCount / NEXT] + yAvgFast[yCount / NEXT]);
                                 lgbPowerTopBlueLight = new System.Drawing.Drawing2D.LinearGradientBrush(
                                     rectPower, color_for_powerkline_Green_multi_light, color_for_powerkline_Green_multi_light, 60f);
 
@@ -209,21 +200,21 @@ namespace stockChartUser {
                         else
                         {
                             writeRegistyKey("ifchangePowerKLine", "no");
-                            rectPower = new Rectangle(right, yAvgSlow[yCount / daysNum],
-                                    kLineWidth, -yAvgSlow[yCount / daysNum] + yAvgFast[yCount / daysNum]);
+                            rectPower = new Rectangle(right, yAvgSlow[yCount / NEXT],
+                                    kLineWidth, -yAvgSlow[yCount / NEXT] + yAvgFast[yCount / NEXT]);
 
                             lgbPowerTopWhiteLighter = new System.Drawing.Drawing2D.LinearGradientBrush(rectPower, color_for_powerkline_Green, color_for_powerkline_Green, 60f);
                             g.FillRectangle(lgbPowerTopWhiteLighter, rectPower);
                         }
                     }
-                    else if (yAvgFast[yCount / daysNum] < yAvgSlow[yCount / daysNum])
+                    else if (yAvgFast[yCount / NEXT] < yAvgSlow[yCount / NEXT])
                     {
                         if (powerKlineNormal == 2)
                         {
-                            if (yCount / daysNum >= 1 && currentDataNDayAvgFast[yCount / daysNum] - currentDataNDayAvgSlow[yCount / daysNum] < currentDataNDayAvgFast[yCount / daysNum - 1] - currentDataNDayAvgSlow[yCount / daysNum - 1])
+                            if (yCount / NEXT >= 1 && currentDataNDayAvgFast[yCount / NEXT] - currentDataNDayAvgSlow[yCount / NEXT] < currentDataNDayAvgFast[yCount / NEXT - 1] - currentDataNDayAvgSlow[yCount / NEXT - 1])
                             {
-                                rectPower = new Rectangle(right, yAvgFast[yCount / daysNum],
-                                       kLineWidth, yAvgSlow[yCount / daysNum] - yAvgFast[yCount / daysNum]);
+                                rectPower = new Rectangle(right, yAvgFast[yCount / NEXT],
+                                       kLineWidth, yAvgSlow[yCount / NEXT] - yAvgFast[yCount / NEXT]);
 
                                 lgbPowerTopBlueLight =
                                     new System.Drawing.Drawing2D.LinearGradientBrush(rectPower, color_for_powerkline_Red_multi_light, color_for_powerkline_Red_multi_light, 60f);
@@ -231,8 +222,8 @@ namespace stockChartUser {
                             }
                             else
                             {
-                                rectPower = new Rectangle(right, yAvgFast[yCount / daysNum],
-                                      kLineWidth, yAvgSlow[yCount / daysNum] - yAvgFast[yCount / daysNum]);
+                                rectPower = new Rectangle(right, yAvgFast[yCount / NEXT],
+                                      kLineWidth, yAvgSlow[yCount / NEXT] - yAvgFast[yCount / NEXT]);
                                 lgbPowerTopRed =
                                     new System.Drawing.Drawing2D.LinearGradientBrush(rectPower, color_for_powerkline_Red_multi_dark, color_for_powerkline_Red_multi_dark, 60f);
 
@@ -242,10 +233,10 @@ namespace stockChartUser {
                         else if (powerKlineNormal == 1)
                         {
                             writeRegistyKey("ifchangePowerKLine", "yes");
-                            if (yCount / daysNum >= 1 && currentDataNDayAvgFast[yCount / daysNum] - currentDataNDayAvgSlow[yCount / daysNum] < currentDataNDayAvgFast[yCount / daysNum - 1] - currentDataNDayAvgSlow[yCount / daysNum - 1])
+                            if (yCount / NEXT >= 1 && currentDataNDayAvgFast[yCount / NEXT] - currentDataNDayAvgSlow[yCount / NEXT] < currentDataNDayAvgFast[yCount / NEXT - 1] - currentDataNDayAvgSlow[yCount / NEXT - 1])
                             {
-                                rectPower = new Rectangle(right, yAvgFast[yCount / daysNum],
-                                       kLineWidth, yAvgSlow[yCount / daysNum] - yAvgFast[yCount / daysNum]);
+                                rectPower = new Rectangle(right, yAvgFast[yCount / NEXT],
+                                       kLineWidth, yAvgSlow[yCount / NEXT] - yAvgFast[yCount / NEXT]);
                                 lgbPowerTopRed =
                                     new System.Drawing.Drawing2D.LinearGradientBrush(rectPower, Color.DarkRed, Color.DarkRed, 60f);
 
@@ -253,8 +244,8 @@ namespace stockChartUser {
                             }
                             else
                             {
-                                rectPower = new Rectangle(right, yAvgFast[yCount / daysNum],
-                                      kLineWidth, yAvgSlow[yCount / daysNum] - yAvgFast[yCount / daysNum]);
+                                rectPower = new Rectangle(right, yAvgFast[yCount / NEXT],
+                                      kLineWidth, yAvgSlow[yCount / NEXT] - yAvgFast[yCount / NEXT]);
                                 lgbPowerTopRedLight =
                                     new System.Drawing.Drawing2D.LinearGradientBrush(rectPower, Color.LightPink, Color.LightPink, 60f);
                                 g.FillRectangle(lgbPowerTopRedLight, rectPower);
@@ -263,42 +254,42 @@ namespace stockChartUser {
                         else
                         {
                             writeRegistyKey("ifchangePowerKLine", "no");
-                            rectPower = new Rectangle(right, yAvgFast[yCount / daysNum],
-                                      kLineWidth, yAvgSlow[yCount / daysNum] - yAvgFast[yCount / daysNum]);
+                            rectPower = new Rectangle(right, yAvgFast[yCount / NEXT],
+                                      kLineWidth, yAvgSlow[yCount / NEXT] - yAvgFast[yCount / NEXT]);
                             lgbPowerTopWhiteLight = new System.Drawing.Drawing2D.LinearGradientBrush(rectPower, color_for_powerkline_Red, color_for_powerkline_Red, 60f);
                             g.FillRectangle(lgbPowerTopWhiteLight, rectPower);
                         }
                     }
                     else //equal
                     {
-                        if (currentDataNDayAvgFast[yCount / daysNum] > currentDataNDayAvgSlow[yCount / daysNum])
+                        if (currentDataNDayAvgFast[yCount / NEXT] > currentDataNDayAvgSlow[yCount / NEXT])
                         {
-                            g.DrawLine(new Pen(Color.Red, 1f), right, yAvgSlow[yCount / daysNum], right + kLineWidth, yAvgSlow[yCount / daysNum]);
+                            g.DrawLine(new Pen(Color.Red, 1f), right, yAvgSlow[yCount / NEXT], right + kLineWidth, yAvgSlow[yCount / NEXT]);
                         }
                         else
                         {
-                            g.DrawLine(new Pen(Color.Green, 1f), right, yAvgSlow[yCount / daysNum], right + kLineWidth, yAvgSlow[yCount / daysNum]);
+                            g.DrawLine(new Pen(Color.Green, 1f), right, yAvgSlow[yCount / NEXT], right + kLineWidth, yAvgSlow[yCount / NEXT]);
                         }
 
                     }
                     // Draws line segments for the slow and fast averages back to the previous
                     // record. Record 0 has no previous record and gets no segment.
-                    if (IF_CAN_CHANGE_PARAMETER && yCount / daysNum >= 1)
+                    if (IF_CAN_CHANGE_PARAMETER && yCount / NEXT >= 1)
                     {
-                        g.DrawLine(new Pen(Color.White, 2f), right + kLineWidth / 2, yAvgSlow[yCount / daysNum],
-                            right - kLineWidth / 2 - gapWidth, yAvgSlow[yCount / daysNum - 1]);
-                        g.DrawLine(new Pen(Color.Yellow, 2f), right + kLineWidth / 2, yAvgFast[yCount / daysNum],
-                            right - kLineWidth / 2 - gapWidth, yAvgFast[yCount / daysNum - 1]);
+                        g.DrawLine(new Pen(Color.White, 2f), right + kLineWidth / 2, yAvgSlow[yCount / NEXT],
+                            right - kLineWidth / 2 - gapWidth, yAvgSlow[yCount / NEXT - 1]);
+                        g.DrawLine(new Pen(Color.Yellow, 2f), right + kLineWidth / 2, yAvgFast[yCount / NEXT],
+                            right - kLineWidth / 2 - gapWidth, yAvgFast[yCount / NEXT - 1]);
                     }
 
                     // The volume bar is drawn only when its height, backImgAmount.Height - top +
                     // 2, is positive. It is painted on gAmount, a separate surface, not on g.
-                    if (backImgAmount.Height - y[yCount + lowPlace] + backGroundAmount > 0)
+                    if (backImgAmount.Height - y[yCount + AMOUNT] + backGroundAmount > 0)
                     {
-                        rectBar = new Rectangle(right, y[yCount + lowPlace] - backGroundAmount, kLineWidth, backImgAmount.Height - y[yCount + lowPlace] + backGroundAmount);
-                        // Green when value 1 of the record is below value 4 in screen coordinates,
+                        rectBar = new Rectangle(right, y[yCount + AMOUNT] - backGroundAmount, kLineWidth, backImgAmount.Height - y[yCount + AMOUNT] + backGroundAmount);
+                        // Green when y[OPEN] of the record is below y[CLOSE] in screen coordinates,
                         // otherwise red.
-                        if (y[yCount + datePlace2] < y[yCount + highPlace])
+                        if (y[yCount + OPEN] < y[yCount + CLOSE])
                         {
                             lgbBarBox1 =
                                 new System.Drawing.Drawing2D.LinearGradientBrush(rectBar, Color.Green, Color.Green, 60f);
@@ -321,9 +312,9 @@ namespace stockChartUser {
                             // The date is stored as yyyMMdd in the Minguo calendar, so 1911 is
                             // added to get the Gregorian year. For example, 1050318 becomes
                             // 2016-03-18.
-                            int dateYear = (int)(tmpDate[yCount] / 10000) + 1911;
-                            int dateMonth = (int)(tmpDate[yCount] / 100 % 100);
-                            int dateDay = (int)(tmpDate[yCount] % 100);
+                            int dateYear = (int)(currentData[yCount] / 10000) + 1911;
+                            int dateMonth = (int)(currentData[yCount] / 100 % 100);
+                            int dateDay = (int)(currentData[yCount] % 100);
                             string date_week;
                             date_week = getWeek(dateYear, dateMonth, dateDay);
                             // The markers go only on days that getWeek reports as "三" (Wednesday).
@@ -376,9 +367,9 @@ namespace stockChartUser {
                     // For 1-minute data, signals start only after record 14. With menuItem70 also
                     // checked, they start only after record 15. Other data types start at record
                     // 1, since each test reads the record before.
-                    if ((yCount > daysNum * 14 || !MIN1_DATA) && yCount >= daysNum)
+                    if ((yCount > NEXT * 14 || !MIN1_DATA) && yCount >= NEXT)
                     {
-                        if (yCount > daysNum * 15 || !MIN1_DATA || !menuItem70.Checked)
+                        if (yCount > NEXT * 15 || !MIN1_DATA || !menuItem70.Checked)
                         {
 
                             // Both modes test the crossover in the same two directions. With
@@ -390,9 +381,9 @@ namespace stockChartUser {
                                 // one record back. For 1-minute data, a record whose previous
                                 // record's time ends in 0846 also counts whenever fast is above
                                 // slow, so each session's first signal still shows.
-                                if (currentDataNDayAvgFast[yCount / daysNum] > currentDataNDayAvgSlow[yCount / daysNum]   //目前 日線 價大於均價
-                                    && currentDataNDayAvgFast[yCount / daysNum - 1] <= currentDataNDayAvgSlow[yCount / daysNum - 1]  //之前 日線 價小於均價
-                                    || (tmpDate[yCount - daysNum] % 10000 == 846 && MIN1_DATA) && currentDataNDayAvgFast[yCount / daysNum] > currentDataNDayAvgSlow[yCount / daysNum])
+                                if (currentDataNDayAvgFast[yCount / NEXT] > currentDataNDayAvgSlow[yCount / NEXT]   //目前 日線 價大於均價
+                                    && currentDataNDayAvgFast[yCount / NEXT - 1] <= currentDataNDayAvgSlow[yCount / NEXT - 1]  //之前 日線 價小於均價
+                                    || (currentData[yCount - NEXT] % 10000 == 846 && MIN1_DATA) && currentDataNDayAvgFast[yCount / NEXT] > currentDataNDayAvgSlow[yCount / NEXT])
                                 {
                                     // Arrows of one direction are shown at most once until the
                                     // other direction has been drawn. The pass walks back in time,
@@ -401,7 +392,7 @@ namespace stockChartUser {
                                     {
                                         if (lastSignal)
                                         {
-                                            buyOrSellIndex = yCount / daysNum;
+                                            buyOrSellIndex = yCount / NEXT;
                                             lastSignal = false;
                                         }
                                         // pts[0] is the arrow tip on the slow line and pts[1],
@@ -417,11 +408,11 @@ namespace stockChartUser {
                                         {
                                             pts = new System.Drawing.Point[3];
                                             pts[0].X = right + kLineWidth / 2;
-                                            pts[0].Y = yAvgSlow[yCount / daysNum];
+                                            pts[0].Y = yAvgSlow[yCount / NEXT];
                                             pts[1].X = right - 10;
-                                            pts[1].Y = yAvgSlow[yCount / daysNum] + 20;
+                                            pts[1].Y = yAvgSlow[yCount / NEXT] + 20;
                                             pts[2].X = right + kLineWidth + 10;
-                                            pts[2].Y = yAvgSlow[yCount / daysNum] + 20;
+                                            pts[2].Y = yAvgSlow[yCount / NEXT] + 20;
                                             if (pts[2].Y > panelHeight)
                                             {
                                                 pts[2].Y -= 20;
@@ -444,7 +435,7 @@ namespace stockChartUser {
                                             {
                                                 System.Drawing.Drawing2D.LinearGradientBrush textBrush =
                                             new System.Drawing.Drawing2D.LinearGradientBrush(new System.Drawing.Rectangle(0, 0, 10, 10), Color.Yellow, Color.Yellow, 60f);
-                                                if (tmpDate[yCount - daysNum] % 10000 == 846 && MIN1_DATA)
+                                                if (currentData[yCount - NEXT] % 10000 == 846 && MIN1_DATA)
                                                 {
                                                     if (!if_change_software)
                                                     {
@@ -514,14 +505,14 @@ namespace stockChartUser {
                                         buyOrSell = BUY_SELL_AND_SELL;
                                     }
                                 }
-                                else if (((currentDataNDayAvgFast[yCount / daysNum] < currentDataNDayAvgSlow[yCount / daysNum]
-                                    && currentDataNDayAvgFast[yCount / daysNum - 1] >= currentDataNDayAvgSlow[yCount / daysNum - 1])
-                                    || (tmpDate[yCount - daysNum] % 10000 == 846 && MIN1_DATA && currentDataNDayAvgFast[yCount / daysNum] < currentDataNDayAvgSlow[yCount / daysNum]))
+                                else if (((currentDataNDayAvgFast[yCount / NEXT] < currentDataNDayAvgSlow[yCount / NEXT]
+                                    && currentDataNDayAvgFast[yCount / NEXT - 1] >= currentDataNDayAvgSlow[yCount / NEXT - 1])
+                                    || (currentData[yCount - NEXT] % 10000 == 846 && MIN1_DATA && currentDataNDayAvgFast[yCount / NEXT] < currentDataNDayAvgSlow[yCount / NEXT]))
                                     && (buyOrSell == BUY_SELL_INIT || buyOrSell == BUY_SELL_AND_SELL))
                                 {
                                     if (lastSignal)
                                     {
-                                        buyOrSellIndex = yCount / daysNum;
+                                        buyOrSellIndex = yCount / NEXT;
                                         lastSignal = false;
                                     }
                                     // A sell arrow points down, with its base 20 px above the tip.
@@ -535,11 +526,11 @@ namespace stockChartUser {
                                     {
                                         pts = new System.Drawing.Point[3];
                                         pts[0].X = right + kLineWidth / 2;
-                                        pts[0].Y = yAvgSlow[yCount / daysNum];
+                                        pts[0].Y = yAvgSlow[yCount / NEXT];
                                         pts[1].X = right - 10;
-                                        pts[1].Y = yAvgSlow[yCount / daysNum] - 20;
+                                        pts[1].Y = yAvgSlow[yCount / NEXT] - 20;
                                         pts[2].X = right + kLineWidth + 10;
-                                        pts[2].Y = yAvgSlow[yCount / daysNum] - 20;
+                                        pts[2].Y = yAvgSlow[yCount / NEXT] - 20;
                                         if (pts[2].Y < 0)
                                         {
                                             pts[2].Y += 20;
@@ -607,24 +598,24 @@ namespace stockChartUser {
                                     buyOrSell = BUY_SELL_AND_BUY;
                                 }
                             }
-                            else if (currentDataNDayAvgFast[yCount / daysNum] < currentDataNDayAvgSlow[yCount / daysNum]
-                                && currentDataNDayAvgFast[yCount / daysNum - 1] >= currentDataNDayAvgSlow[yCount / daysNum - 1]
-                                || (tmpDate[yCount - daysNum] % 10000 == 846 && MIN1_DATA && currentDataNDayAvgFast[yCount / daysNum] < currentDataNDayAvgSlow[yCount / daysNum]))
+                            else if (currentDataNDayAvgFast[yCount / NEXT] < currentDataNDayAvgSlow[yCount / NEXT]
+                                && currentDataNDayAvgFast[yCount / NEXT - 1] >= currentDataNDayAvgSlow[yCount / NEXT - 1]
+                                || (currentData[yCount - NEXT] % 10000 == 846 && MIN1_DATA && currentDataNDayAvgFast[yCount / NEXT] < currentDataNDayAvgSlow[yCount / NEXT]))
                             {
                                 if (buyOrSell == BUY_SELL_INIT || buyOrSell == SELL)
                                 {
                                     if (lastSignal)
                                     {
-                                        buyOrSellIndex = yCount / daysNum;
+                                        buyOrSellIndex = yCount / NEXT;
                                         lastSignal = false;
                                     }
                                     System.Drawing.Point[] pts = new System.Drawing.Point[3];
                                     pts[0].X = right + kLineWidth / 2;
-                                    pts[0].Y = yAvgSlow[yCount / daysNum];
+                                    pts[0].Y = yAvgSlow[yCount / NEXT];
                                     pts[1].X = right - 10;
-                                    pts[1].Y = yAvgSlow[yCount / daysNum] + 20;
+                                    pts[1].Y = yAvgSlow[yCount / NEXT] + 20;
                                     pts[2].X = right + kLineWidth + 10;
-                                    pts[2].Y = yAvgSlow[yCount / daysNum] + 20;
+                                    pts[2].Y = yAvgSlow[yCount / NEXT] + 20;
                                     if (pts[2].Y > panelHeight)
                                     {
                                         pts[2].Y -= 20;
@@ -642,7 +633,7 @@ namespace stockChartUser {
                                         {
                                             textBrushBuy2 =
                                                     new System.Drawing.Drawing2D.LinearGradientBrush(new System.Drawing.Rectangle(0, 0, 10, 10), Color.Yellow, Color.Yellow, 60f);
-                                            if (tmpDate[yCount - daysNum] % 10000 == 846 && MIN1_DATA)
+                                            if (currentData[yCount - NEXT] % 10000 == 846 && MIN1_DATA)
                                             {
                                                 g.DrawString("買進訊號", new Font("新細明體", 12.0f),
                                                         textBrushBuy2, pts[1].X + 22, pts[0].Y);
@@ -695,24 +686,24 @@ namespace stockChartUser {
                                     buyOrSell = BUY_SELL_AND_SELL;
                                 }
                             }
-                            else if (currentDataNDayAvgFast[yCount / daysNum] > currentDataNDayAvgSlow[yCount / daysNum]
-                                && currentDataNDayAvgFast[yCount / daysNum - 1] <= currentDataNDayAvgSlow[yCount / daysNum - 1]
-                                || (tmpDate[yCount - daysNum] % 10000 == 846 && MIN1_DATA && currentDataNDayAvgFast[yCount / daysNum] > currentDataNDayAvgSlow[yCount / daysNum]))
+                            else if (currentDataNDayAvgFast[yCount / NEXT] > currentDataNDayAvgSlow[yCount / NEXT]
+                                && currentDataNDayAvgFast[yCount / NEXT - 1] <= currentDataNDayAvgSlow[yCount / NEXT - 1]
+                                || (currentData[yCount - NEXT] % 10000 == 846 && MIN1_DATA && currentDataNDayAvgFast[yCount / NEXT] > currentDataNDayAvgSlow[yCount / NEXT]))
                             {
                                 if (buyOrSell == BUY_SELL_INIT || buyOrSell == BUY)
                                 {
                                     if (lastSignal)
                                     {
-                                        buyOrSellIndex = yCount / daysNum;
+                                        buyOrSellIndex = yCount / NEXT;
                                         lastSignal = false;
                                     }
                                     System.Drawing.Point[] pts = new System.Drawing.Point[3];
                                     pts[0].X = right + kLineWidth / 2;
-                                    pts[0].Y = yAvgSlow[yCount / daysNum];
+                                    pts[0].Y = yAvgSlow[yCount / NEXT];
                                     pts[1].X = right - 10;
-                                    pts[1].Y = yAvgSlow[yCount / daysNum] - 20;
+                                    pts[1].Y = yAvgSlow[yCount / NEXT] - 20;
                                     pts[2].X = right + kLineWidth + 10;
-                                    pts[2].Y = yAvgSlow[yCount / daysNum] - 20;
+                                    pts[2].Y = yAvgSlow[yCount / NEXT] - 20;
                                     if (pts[2].Y < 0)
                                     {
                                         pts[2].Y += 20;
@@ -777,17 +768,17 @@ namespace stockChartUser {
                     }
 
                     // Bottom labels on gMonth. Each mode compares this record with the previous
-                    // record in time, one daysNum back, and labels the bar where the period
+                    // record in time, NEXT longs back, and labels the bar where the period
                     // changes.
                     if (menuItem27.Checked)
                     {
-                        if (yCount >= daysNum)
+                        if (yCount >= NEXT)
                         {
                             // These use the raw Minguo year. With menuItem27 the label reads like
                             // "105/3".
-                            long year = tmpDate[yCount + datePlace] / 10000;
-                            long month = tmpDate[yCount + datePlace] / 100 % 100;
-                            long preMonth = tmpDate[yCount - daysNum + datePlace] / 100 % 100;
+                            long year = currentData[yCount + DATE] / 10000;
+                            long month = currentData[yCount + DATE] / 100 % 100;
+                            long preMonth = currentData[yCount - NEXT + DATE] / 100 % 100;
                             if (month != preMonth)
                             {
                                 System.Drawing.Drawing2D.LinearGradientBrush lgbPrice =
@@ -798,11 +789,11 @@ namespace stockChartUser {
                     }
                     else if (menuItem28.Checked)
                     {
-                        if (yCount >= daysNum)
+                        if (yCount >= NEXT)
                         {
-                            long year = tmpDate[yCount + datePlace] / 10000;
-                            long month = tmpDate[yCount + datePlace] / 100 % 100;
-                            long preMonth = tmpDate[yCount - daysNum + datePlace] / 100 % 100;
+                            long year = currentData[yCount + DATE] / 10000;
+                            long month = currentData[yCount + DATE] / 100 % 100;
+                            long preMonth = currentData[yCount - NEXT + DATE] / 100 % 100;
                             if (month != preMonth)
                             {
                                 System.Drawing.Drawing2D.LinearGradientBrush lgbPrice =
@@ -813,10 +804,10 @@ namespace stockChartUser {
                     }
                     else if (menuItem29.Checked)
                     {
-                        if (yCount >= daysNum)
+                        if (yCount >= NEXT)
                         {
-                            long prevYear = tmpDate[yCount - daysNum + datePlace] / 10000;
-                            long nowYear = tmpDate[yCount + datePlace] / 10000;
+                            long prevYear = currentData[yCount - NEXT + DATE] / 10000;
+                            long nowYear = currentData[yCount + DATE] / 10000;
                             if (prevYear != nowYear)
                             {
                                 System.Drawing.Drawing2D.LinearGradientBrush lgbPrice =
@@ -827,13 +818,13 @@ namespace stockChartUser {
                     }
                     else if (MIN1_DATA)
                     {
-                        if (yCount >= daysNum)
+                        if (yCount >= NEXT)
                         {
                             // For 1-minute data the stored value is divided by 100 and the last
                             // two digits are shown. The label is placed when that value changes
                             // from the previous record.
-                            long minutes = tmpDate[yCount + datePlace] / 100;
-                            long preMinutes = tmpDate[yCount - daysNum + datePlace] / 100;
+                            long minutes = currentData[yCount + DATE] / 100;
+                            long preMinutes = currentData[yCount - NEXT + DATE] / 100;
                             if (minutes != preMinutes)
                             {
                                 System.Drawing.Drawing2D.LinearGradientBrush lgbPrice =
@@ -844,12 +835,12 @@ namespace stockChartUser {
                     }
                     else
                     {
-                        if (yCount >= daysNum)
+                        if (yCount >= NEXT)
                         {
                             // Divides by 10000 and prints the quotient as two parts split at /100.
                             // A label is placed where that quotient changes.
-                            long nowDate = tmpDate[yCount + datePlace] / 10000;
-                            long preDate = tmpDate[yCount - daysNum + datePlace] / 10000;
+                            long nowDate = currentData[yCount + DATE] / 10000;
+                            long preDate = currentData[yCount - NEXT + DATE] / 10000;
                             if (nowDate != preDate)
                             {
                                 System.Drawing.Drawing2D.LinearGradientBrush lgbPrice =
@@ -859,7 +850,7 @@ namespace stockChartUser {
                         }
 
                     }
-                    yCount -= daysNum;
+                    yCount -= NEXT;
                 } 
 
                 // If no crossover was drawn on screen, this scans further back from where the
@@ -868,21 +859,21 @@ namespace stockChartUser {
                 if (lastSignal)
                 {
                     // The loop stops before index 0, because each test reads index i - 1.
-                    while (yCount / daysNum - 1 >= 0)
+                    while (yCount / NEXT - 1 >= 0)
                     {
-                        if (currentDataNDayAvgFast[yCount / daysNum] > currentDataNDayAvgSlow[yCount / daysNum] && currentDataNDayAvgFast[yCount / daysNum - 1] <= currentDataNDayAvgSlow[yCount / daysNum - 1])
+                        if (currentDataNDayAvgFast[yCount / NEXT] > currentDataNDayAvgSlow[yCount / NEXT] && currentDataNDayAvgFast[yCount / NEXT - 1] <= currentDataNDayAvgSlow[yCount / NEXT - 1])
                         {
-                            buyOrSellIndex = yCount / daysNum;
+                            buyOrSellIndex = yCount / NEXT;
                             lastSignal = false;
                             break;
                         }
-						else if (currentDataNDayAvgFast[yCount / daysNum] < currentDataNDayAvgSlow[yCount / daysNum] && currentDataNDayAvgFast[yCount / daysNum - 1] >= currentDataNDayAvgSlow[yCount / daysNum - 1])
+						else if (currentDataNDayAvgFast[yCount / NEXT] < currentDataNDayAvgSlow[yCount / NEXT] && currentDataNDayAvgFast[yCount / NEXT - 1] >= currentDataNDayAvgSlow[yCount / NEXT - 1])
                         {
-                            buyOrSellIndex = yCount / daysNum;
+                            buyOrSellIndex = yCount / NEXT;
                             lastSignal = false;
                             break;
                         }
-                        yCount -= daysNum;
+                        yCount -= NEXT;
                     }
                 }
                 if (IF_CAN_DRAW_YESTERDAY_PERIOD)

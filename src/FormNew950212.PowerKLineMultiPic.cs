@@ -13,7 +13,7 @@ namespace stockChartUser
         /// bars, buy/sell triangles with text and sound, and period labels. Afterwards
         /// buyOrSellIndex holds the bar number of the newest average crossing found, if any.
         /// </summary>
-        private void drawPowerKLineForMultiPIC(System.Drawing.Graphics gSource)
+        private void drawPowerKLineForMultiPIC(System.Drawing.Graphics graph)
         {
             string weekIndicate;
             // Reset so a crossing left over from a previous draw is never reported for this one.
@@ -42,22 +42,15 @@ namespace stockChartUser
                 {
                     return;
                 }
-                long[] tempDate = currentData;
-                System.Drawing.Graphics graph = gSource;
-                int dateIndex = 0;
-                int openIndex = 1;
-                int lastIndex = 4;
-                int amountIndex = 5;
-                // Each bar takes seven consecutive entries in y and currentData: date at +0, open
-                // at +1, last at +4, amount at +5. yCount moves in steps of 7, and yCount / 7 is
+                // Each bar takes NEXT consecutive entries in y and currentData, read here at DATE,
+                // OPEN, CLOSE and AMOUNT. yCount moves in steps of NEXT, and yCount / NEXT is
                 // the bar number used by the average arrays. For example, yCount 140 is bar 20.
-                int dayPerAvgLine = 7;
                 int numberToDisplay = backImg_powerKLine.Width / (kLineWidth + gapWidth);
                 int index;
                 // yCount starts at the first entry of the newest record, moved left by DAYSHIFT
                 // bars. For example, with 700 entries (100 bars) and DAYSHIFT 2, it starts at 700
                 // - 7 - 14 = 679, which is bar 97.
-                yCount = y.Length - dayPerAvgLine - (DAYSHIFT) * dayPerAvgLine;
+                yCount = y.Length - NEXT - (DAYSHIFT) * NEXT;
                 System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(
                             new System.Drawing.Rectangle(0, 0, 10, 10),
                             System.Drawing.Color.Aqua,
@@ -117,13 +110,13 @@ namespace stockChartUser
                     // fast average is drawn lower than the slow one, so the band runs from the
                     // slow y down to the fast y. The height is fast minus slow, which is always
                     // positive in this branch.
-                    if (yAvgFast[yCount / dayPerAvgLine] > yAvgSlow[yCount / dayPerAvgLine])
+                    if (yAvgFast[yCount / NEXT] > yAvgSlow[yCount / NEXT])
                     {
 
                         System.Drawing.Rectangle orange = new System.Drawing.Rectangle(index,
-                        yAvgSlow[yCount / dayPerAvgLine],
+                        yAvgSlow[yCount / NEXT],
                         kLineWidth,
-                        (-(yAvgSlow[yCount / dayPerAvgLine])) + (yAvgFast[yCount / dayPerAvgLine]));
+                        (-(yAvgSlow[yCount / NEXT])) + (yAvgFast[yCount / NEXT]));
                         brush = new System.Drawing.Drawing2D.LinearGradientBrush(orange,
                             System.Drawing.Color.LawnGreen,
                             System.Drawing.Color.LightGreen,
@@ -139,14 +132,14 @@ namespace stockChartUser
                             if (powerKlineNormal == 1)
                             {
                                 writeRegistyKey("ifchangePowerKLine", "yes");
-                                // The check on yCount / 7 >= 1 comes first so that index - 1 is
+                                // The check on yCount / NEXT >= 1 comes first so that index - 1 is
                                 // never read for bar 0.
-                                if ((yCount / dayPerAvgLine) >= 1 && currentDataNDayAvgSlow[yCount / dayPerAvgLine] - currentDataNDayAvgFast[yCount / dayPerAvgLine] < currentDataNDayAvgSlow[(yCount / dayPerAvgLine) - 1] - currentDataNDayAvgFast[(yCount / dayPerAvgLine) - 1])
+                                if ((yCount / NEXT) >= 1 && currentDataNDayAvgSlow[yCount / NEXT] - currentDataNDayAvgFast[yCount / NEXT] < currentDataNDayAvgSlow[(yCount / NEXT) - 1] - currentDataNDayAvgFast[(yCount / NEXT) - 1])
                                 {
                                     orange = new System.Drawing.Rectangle(index,
-                                            yAvgSlow[yCount / dayPerAvgLine],
+                                            yAvgSlow[yCount / NEXT],
                                             kLineWidth,
-                                            (-(yAvgSlow[yCount / dayPerAvgLine])) + (yAvgFast[yCount / dayPerAvgLine]));
+                                            (-(yAvgSlow[yCount / NEXT])) + (yAvgFast[yCount / NEXT]));
                                     brush = new System.Drawing.Drawing2D.LinearGradientBrush(
                                         orange,
                                         System.Drawing.Color.DarkGreen,
@@ -157,9 +150,9 @@ namespace stockChartUser
                                 else
                                 {
                                     orange = new System.Drawing.Rectangle(index,
-                                            yAvgSlow[yCount / dayPerAvgLine],
+                                            yAvgSlow[yCount / NEXT],
                                             kLineWidth,
-                                            (-(yAvgSlow[yCount / dayPerAvgLine])) + (yAvgFast[yCount / dayPerAvgLine]));
+                                            (-(yAvgSlow[yCount / NEXT])) + (yAvgFast[yCount / NEXT]));
                                     brush = new System.Drawing.Drawing2D.LinearGradientBrush(
                                         orange,
                                         System.Drawing.Color.LightGreen,
@@ -180,20 +173,20 @@ namespace stockChartUser
                             if (powerKlineNormal == 1)
                             {
                                 writeRegistyKey("ifchangePowerKLine", "yes");
-                                if ((yCount / dayPerAvgLine) >= 1 && currentDataNDayAvgSlow[yCount / dayPerAvgLine] - currentDataNDayAvgFast[yCount / dayPerAvgLine] < currentDataNDayAvgSlow[(yCount / dayPerAvgLine) - 1] - currentDataNDayAvgFast[(yCount / dayPerAvgLine) - 1])
+                                if ((yCount / NEXT) >= 1 && currentDataNDayAvgSlow[yCount / NEXT] - currentDataNDayAvgFast[yCount / NEXT] < currentDataNDayAvgSlow[(yCount / NEXT) - 1] - currentDataNDayAvgFast[(yCount / NEXT) - 1])
                                 {
                                     orange = new System.Drawing.Rectangle(index,
-                                            yAvgSlow[yCount / dayPerAvgLine],
+                                            yAvgSlow[yCount / NEXT],
                                             kLineWidth,
-                                            (-(yAvgSlow[yCount / dayPerAvgLine])) + (yAvgFast[yCount / dayPerAvgLine]));
+                                            (-(yAvgSlow[yCount / NEXT])) + (yAvgFast[yCount / NEXT]));
                                     graph.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.DarkGreen), orange);
                                 }
                                 else
                                 {
                                     orange = new System.Drawing.Rectangle(index,
-                                            yAvgSlow[yCount / dayPerAvgLine],
+                                            yAvgSlow[yCount / NEXT],
                                             kLineWidth,
-                                            (-(yAvgSlow[yCount / dayPerAvgLine])) + (yAvgFast[yCount / dayPerAvgLine]));
+                                            (-(yAvgSlow[yCount / NEXT])) + (yAvgFast[yCount / NEXT]));
                                     graph.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.LightGreen), orange);
                                 }
                             }
@@ -215,13 +208,13 @@ namespace stockChartUser
                             }
                         }
                     }
-                    else if (yAvgFast[yCount / dayPerAvgLine] < yAvgSlow[yCount / dayPerAvgLine])
+                    else if (yAvgFast[yCount / NEXT] < yAvgSlow[yCount / NEXT])
                     {
 
                         System.Drawing.Rectangle orange = new System.Drawing.Rectangle(index,
-                        yAvgFast[yCount / dayPerAvgLine],
+                        yAvgFast[yCount / NEXT],
                         kLineWidth,
-                        (yAvgSlow[yCount / dayPerAvgLine]) - (yAvgFast[yCount / dayPerAvgLine]));
+                        (yAvgSlow[yCount / NEXT]) - (yAvgFast[yCount / NEXT]));
                         brush = new System.Drawing.Drawing2D.LinearGradientBrush(
                                 orange,
                                 System.Drawing.Color.Pink,
@@ -235,12 +228,12 @@ namespace stockChartUser
                                 // This is the mirror of the green case. The gap measured is fast
                                 // minus slow in raw values. It turns dark red when the gap has
                                 // shrunk since the bar to the left, and light pink otherwise.
-                                if ((yCount / dayPerAvgLine) >= 1 && currentDataNDayAvgFast[yCount / dayPerAvgLine] - currentDataNDayAvgSlow[yCount / dayPerAvgLine] < currentDataNDayAvgFast[(yCount / dayPerAvgLine) - 1] - currentDataNDayAvgSlow[(yCount / dayPerAvgLine) - 1])
+                                if ((yCount / NEXT) >= 1 && currentDataNDayAvgFast[yCount / NEXT] - currentDataNDayAvgSlow[yCount / NEXT] < currentDataNDayAvgFast[(yCount / NEXT) - 1] - currentDataNDayAvgSlow[(yCount / NEXT) - 1])
                                 {
                                     orange = new System.Drawing.Rectangle(index,
-                                            yAvgFast[yCount / dayPerAvgLine],
+                                            yAvgFast[yCount / NEXT],
                                             kLineWidth,
-                                            (yAvgSlow[yCount / dayPerAvgLine]) - (yAvgFast[yCount / dayPerAvgLine]));
+                                            (yAvgSlow[yCount / NEXT]) - (yAvgFast[yCount / NEXT]));
                                     brush = new System.Drawing.Drawing2D.LinearGradientBrush(
                                         orange,
                                         System.Drawing.Color.DarkRed,
@@ -251,9 +244,9 @@ namespace stockChartUser
                                 else
                                 {
                                     orange = new System.Drawing.Rectangle(index,
-                                            yAvgFast[yCount / dayPerAvgLine],
+                                            yAvgFast[yCount / NEXT],
                                             kLineWidth,
-                                            (yAvgSlow[yCount / dayPerAvgLine]) - (yAvgFast[yCount / dayPerAvgLine]));
+                                            (yAvgSlow[yCount / NEXT]) - (yAvgFast[yCount / NEXT]));
                                     brush = new System.Drawing.Drawing2D.LinearGradientBrush(
                                         orange,
                                         System.Drawing.Color.LightPink,
@@ -272,21 +265,21 @@ namespace stockChartUser
                             if (powerKlineNormal == 1)
                             {
                                 writeRegistyKey("ifchangePowerKLine", "yes");
-                                if ((yCount / dayPerAvgLine) >= 1 && currentDataNDayAvgFast[yCount / dayPerAvgLine] - currentDataNDayAvgSlow[yCount / dayPerAvgLine] < currentDataNDayAvgFast[(yCount / dayPerAvgLine) - 1] - currentDataNDayAvgSlow[(yCount / dayPerAvgLine) - 1])
+                                if ((yCount / NEXT) >= 1 && currentDataNDayAvgFast[yCount / NEXT] - currentDataNDayAvgSlow[yCount / NEXT] < currentDataNDayAvgFast[(yCount / NEXT) - 1] - currentDataNDayAvgSlow[(yCount / NEXT) - 1])
                                 {
                                     orange = new System.Drawing.Rectangle(index,
-                                            yAvgFast[yCount / dayPerAvgLine],
+                                            yAvgFast[yCount / NEXT],
                                             kLineWidth,
-                                            (yAvgSlow[yCount / dayPerAvgLine]) - (yAvgFast[yCount / dayPerAvgLine]));
+                                            (yAvgSlow[yCount / NEXT]) - (yAvgFast[yCount / NEXT]));
                                     graph.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.DarkRed),
                                         orange);
                                 }
                                 else
                                 {
                                     orange = new System.Drawing.Rectangle(index,
-                                            yAvgFast[yCount / dayPerAvgLine],
+                                            yAvgFast[yCount / NEXT],
                                             kLineWidth,
-                                            (yAvgSlow[yCount / dayPerAvgLine]) - (yAvgFast[yCount / dayPerAvgLine]));
+                                            (yAvgSlow[yCount / NEXT]) - (yAvgFast[yCount / NEXT]));
                                     graph.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.LightPink),
                                         orange);
                                 }
@@ -306,33 +299,33 @@ namespace stockChartUser
                             }
                         }
                     }
-                    else if (yAvgFast[yCount / dayPerAvgLine] == yAvgSlow[yCount / dayPerAvgLine])
+                    else if (yAvgFast[yCount / NEXT] == yAvgSlow[yCount / NEXT])
                     {
-                        if (currentDataNDayAvgFast[yCount / dayPerAvgLine] > currentDataNDayAvgSlow[yCount / dayPerAvgLine])
+                        if (currentDataNDayAvgFast[yCount / NEXT] > currentDataNDayAvgSlow[yCount / NEXT])
                         {
-                            graph.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Red, 1), index, yAvgSlow[yCount / dayPerAvgLine], index + kLineWidth, yAvgSlow[yCount / dayPerAvgLine]);
+                            graph.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Red, 1), index, yAvgSlow[yCount / NEXT], index + kLineWidth, yAvgSlow[yCount / NEXT]);
                         }
                         else
                         {
-                            graph.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Green, 1), index, yAvgSlow[yCount / dayPerAvgLine], index + kLineWidth, yAvgSlow[yCount / dayPerAvgLine]);
+                            graph.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Green, 1), index, yAvgSlow[yCount / NEXT], index + kLineWidth, yAvgSlow[yCount / NEXT]);
                         }
                     }
 
                     // Connects this bar's midpoint on each average to the midpoint of the bar to
                     // its left (bar number minus 1). White is the slow average and yellow is the
                     // fast one. Bar 0 has no bar to its left.
-                    if (IF_CAN_CHANGE_PARAMETER && (yCount / dayPerAvgLine) >= 1)
+                    if (IF_CAN_CHANGE_PARAMETER && (yCount / NEXT) >= 1)
                     {
                         graph.DrawLine(new System.Drawing.Pen(System.Drawing.Color.White, 2),
                         index + (kLineWidth / 2),
-                        yAvgSlow[yCount / dayPerAvgLine],
+                        yAvgSlow[yCount / NEXT],
                         index - (kLineWidth / 2) - gapWidth,
-                        yAvgSlow[(yCount / dayPerAvgLine) - 1]);
+                        yAvgSlow[(yCount / NEXT) - 1]);
                         graph.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Yellow, 2),
                         index + (kLineWidth / 2),
-                        yAvgFast[yCount / dayPerAvgLine],
+                        yAvgFast[yCount / NEXT],
                         index - (kLineWidth / 2) - gapWidth,
-                        yAvgFast[(yCount / dayPerAvgLine) - 1]);
+                        yAvgFast[(yCount / NEXT) - 1]);
                     }
 
                     // Date decoding errors here are swallowed so that a bad date cannot stop the
@@ -403,37 +396,37 @@ namespace stockChartUser
                     }
 
                     //*************************畫量
-                    if (backImgAmount.Height - y[yCount + amountIndex] + 2 > 0)
+                    if (backImgAmount.Height - y[yCount + AMOUNT] + 2 > 0)
                     {
-                        System.Drawing.Rectangle open = new System.Drawing.Rectangle(index,
-                                            y[yCount + amountIndex] - 2,
+                        System.Drawing.Rectangle amountBar = new System.Drawing.Rectangle(index,
+                                            y[yCount + AMOUNT] - 2,
                                             kLineWidth,
-                                            backImgAmount.Height - y[yCount + amountIndex] + 2);
-                        // This compares screen y values. A smaller open y than last y means the
+                                            backImgAmount.Height - y[yCount + AMOUNT] + 2);
+                        // This compares screen y values. A smaller open y than close y means the
                         // open is higher, so the bar closed lower, and that bar is coloured green.
-                        if (y[yCount + openIndex] < y[yCount + lastIndex])
+                        if (y[yCount + OPEN] < y[yCount + CLOSE])
                         {
-                            System.Drawing.Drawing2D.LinearGradientBrush openBrush = new System.Drawing.Drawing2D.LinearGradientBrush(
-                            open,
+                            System.Drawing.Drawing2D.LinearGradientBrush amountBrush = new System.Drawing.Drawing2D.LinearGradientBrush(
+                            amountBar,
                             System.Drawing.Color.Green,
                             System.Drawing.Color.Green,
                             60);
-                            gAmount.FillRectangle(openBrush, open);
+                            gAmount.FillRectangle(amountBrush, amountBar);
                         }
                         else
                         {
-                            System.Drawing.Drawing2D.LinearGradientBrush openBrush = new System.Drawing.Drawing2D.LinearGradientBrush(
-                                                    open,
+                            System.Drawing.Drawing2D.LinearGradientBrush amountBrush = new System.Drawing.Drawing2D.LinearGradientBrush(
+                                                    amountBar,
                                                     System.Drawing.Color.Red,
                                                     System.Drawing.Color.Red,
                                                     60);
-                            gAmount.FillRectangle(openBrush, open);
+                            gAmount.FillRectangle(amountBrush, amountBar);
                         }
                     }
                     //*************************以上是畫量
 
-                    if ((yCount > dayPerAvgLine * 14 || !MIN1_DATA) && yCount >= dayPerAvgLine
-                        && (yCount > dayPerAvgLine * 15 || !MIN1_DATA || !menuItem70.Checked))
+                    if ((yCount > NEXT * 14 || !MIN1_DATA) && yCount >= NEXT
+                        && (yCount > NEXT * 15 || !MIN1_DATA || !menuItem70.Checked))
                     {
                         // ifBuyAndSellCorrect chooses the signal polarity. When true, the fast
                         // average crossing above the slow one (in raw values) is a buy and
@@ -445,7 +438,7 @@ namespace stockChartUser
                             // the bar to the left and this bar. A signal is also forced on
                             // 1-minute data when the bar to the left has a time field (value mod
                             // 10000) equal to 846 and the fast average is already on the buy side.
-                            if ((currentDataNDayAvgFast[yCount / dayPerAvgLine] > currentDataNDayAvgSlow[yCount / dayPerAvgLine] && currentDataNDayAvgFast[(yCount / dayPerAvgLine) - 1] <= currentDataNDayAvgSlow[(yCount / dayPerAvgLine) - 1]) || (currentData[yCount - dayPerAvgLine] % 10000 == 846 && MIN1_DATA && currentDataNDayAvgFast[yCount / dayPerAvgLine] > currentDataNDayAvgSlow[yCount / dayPerAvgLine]))
+                            if ((currentDataNDayAvgFast[yCount / NEXT] > currentDataNDayAvgSlow[yCount / NEXT] && currentDataNDayAvgFast[(yCount / NEXT) - 1] <= currentDataNDayAvgSlow[(yCount / NEXT) - 1]) || (currentData[yCount - NEXT] % 10000 == 846 && MIN1_DATA && currentDataNDayAvgFast[yCount / NEXT] > currentDataNDayAvgSlow[yCount / NEXT]))
                             {
                                 // A buy is taken only at the start or after a sell. This is the
                                 // rightmost-first order, so it applies between neighbours on
@@ -456,7 +449,7 @@ namespace stockChartUser
                                     // left do not overwrite it.
                                     if (lastSignal)
                                     {
-                                        buyOrSellIndex = yCount / dayPerAvgLine;
+                                        buyOrSellIndex = yCount / NEXT;
                                         lastSignal = false;
                                     }
                                     System.Drawing.Point[] trianglePoint = null;
@@ -473,11 +466,11 @@ namespace stockChartUser
                                         // triangle moves up by 20 px.
                                         trianglePoint = new System.Drawing.Point[3];
                                         trianglePoint[0].X = index + kLineWidth / 2;
-                                        trianglePoint[0].Y = yAvgSlow[yCount / dayPerAvgLine];
+                                        trianglePoint[0].Y = yAvgSlow[yCount / NEXT];
                                         trianglePoint[1].X = index - 10;
-                                        trianglePoint[1].Y = yAvgSlow[yCount / dayPerAvgLine] + 20;
+                                        trianglePoint[1].Y = yAvgSlow[yCount / NEXT] + 20;
                                         trianglePoint[2].X = index + kLineWidth + 10;
-                                        trianglePoint[2].Y = yAvgSlow[yCount / dayPerAvgLine] + 20;
+                                        trianglePoint[2].Y = yAvgSlow[yCount / NEXT] + 20;
                                         if (trianglePoint[2].Y > panelHeight)
                                         {
                                             trianglePoint[2].Y -= 20;
@@ -507,7 +500,7 @@ namespace stockChartUser
                             System.Drawing.Color.Yellow,
                                             System.Drawing.Color.Yellow,
                                             60);
-                                            if (currentData[yCount - dayPerAvgLine] % 10000 == 846 && MIN1_DATA)
+                                            if (currentData[yCount - NEXT] % 10000 == 846 && MIN1_DATA)
                                             {
                                                 graph.DrawString("買進訊號", new System.Drawing.Font("新細明體", 12),
                                                     draw_signal_brush_buy,
@@ -572,7 +565,7 @@ namespace stockChartUser
                                     status = notBuySellAgain;
                                 }
                             }
-                            else if ((currentDataNDayAvgFast[yCount / dayPerAvgLine] < currentDataNDayAvgSlow[yCount / dayPerAvgLine] && currentDataNDayAvgFast[(yCount / dayPerAvgLine) - 1] >= currentDataNDayAvgSlow[(yCount / dayPerAvgLine) - 1]) || (currentData[yCount - dayPerAvgLine] % 10000 == 846 && MIN1_DATA && currentDataNDayAvgFast[yCount / dayPerAvgLine] < currentDataNDayAvgSlow[yCount / dayPerAvgLine]))
+                            else if ((currentDataNDayAvgFast[yCount / NEXT] < currentDataNDayAvgSlow[yCount / NEXT] && currentDataNDayAvgFast[(yCount / NEXT) - 1] >= currentDataNDayAvgSlow[(yCount / NEXT) - 1]) || (currentData[yCount - NEXT] % 10000 == 846 && MIN1_DATA && currentDataNDayAvgFast[yCount / NEXT] < currentDataNDayAvgSlow[yCount / NEXT]))
                             {
                                 // A sell is taken only at the start or after a buy.
                                 if (status == notBuySellAgain ||
@@ -580,7 +573,7 @@ namespace stockChartUser
                                 {
                                     if (lastSignal)
                                     {
-                                        buyOrSellIndex = yCount / dayPerAvgLine;
+                                        buyOrSellIndex = yCount / NEXT;
                                         lastSignal = false;
                                     }
                                     System.Drawing.Point[] trianglePoint = null;
@@ -595,11 +588,11 @@ namespace stockChartUser
                                         // would go above 0, the triangle moves down by 20 px.
                                         trianglePoint = new System.Drawing.Point[3];
                                         trianglePoint[0].X = index + kLineWidth / 2;
-                                        trianglePoint[0].Y = yAvgSlow[yCount / dayPerAvgLine];
+                                        trianglePoint[0].Y = yAvgSlow[yCount / NEXT];
                                         trianglePoint[1].X = index - 10;
-                                        trianglePoint[1].Y = yAvgSlow[yCount / dayPerAvgLine] - 20;
+                                        trianglePoint[1].Y = yAvgSlow[yCount / NEXT] - 20;
                                         trianglePoint[2].X = index + kLineWidth + 10;
-                                        trianglePoint[2].Y = yAvgSlow[yCount / dayPerAvgLine] - 20;
+                                        trianglePoint[2].Y = yAvgSlow[yCount / NEXT] - 20;
                                         if (trianglePoint[2].Y < 0)
                                         {
                                             trianglePoint[2].Y += 20;
@@ -680,13 +673,13 @@ namespace stockChartUser
                         {
                             // The forced-signal rule for 1-minute data also follows the reversed
                             // polarity here: the fast average below the slow one counts as a buy.
-                            if ((((currentDataNDayAvgFast[yCount / dayPerAvgLine] < currentDataNDayAvgSlow[yCount / dayPerAvgLine]) && (currentDataNDayAvgFast[(yCount / dayPerAvgLine) - 1] >= currentDataNDayAvgSlow[(yCount / dayPerAvgLine) - 1]))) || (currentData[yCount - dayPerAvgLine] % 10000 == 846 && MIN1_DATA && currentDataNDayAvgFast[yCount / dayPerAvgLine] < currentDataNDayAvgSlow[yCount / dayPerAvgLine]))
+                            if ((((currentDataNDayAvgFast[yCount / NEXT] < currentDataNDayAvgSlow[yCount / NEXT]) && (currentDataNDayAvgFast[(yCount / NEXT) - 1] >= currentDataNDayAvgSlow[(yCount / NEXT) - 1]))) || (currentData[yCount - NEXT] % 10000 == 846 && MIN1_DATA && currentDataNDayAvgFast[yCount / NEXT] < currentDataNDayAvgSlow[yCount / NEXT]))
                             {
                                 if (status == defaultNotBuySellAgain || status == notSellBuyAgain)
                                 {
                                     if (lastSignal)
                                     {
-                                        buyOrSellIndex = yCount / dayPerAvgLine;
+                                        buyOrSellIndex = yCount / NEXT;
                                         lastSignal = false;
                                     }
                                     System.Drawing.Point[] trianglePoint = null;
@@ -698,11 +691,11 @@ namespace stockChartUser
                                     {
                                         trianglePoint = new System.Drawing.Point[3];
                                         trianglePoint[0].X = index + kLineWidth / 2;
-                                        trianglePoint[0].Y = yAvgSlow[yCount / dayPerAvgLine];
+                                        trianglePoint[0].Y = yAvgSlow[yCount / NEXT];
                                         trianglePoint[1].X = index - 10;
-                                        trianglePoint[1].Y = yAvgSlow[yCount / dayPerAvgLine] + 20;
+                                        trianglePoint[1].Y = yAvgSlow[yCount / NEXT] + 20;
                                         trianglePoint[2].X = index + kLineWidth + 10;
-                                        trianglePoint[2].Y = yAvgSlow[yCount / dayPerAvgLine] + 20;
+                                        trianglePoint[2].Y = yAvgSlow[yCount / NEXT] + 20;
                                         if (trianglePoint[2].Y > panelHeight)
                                         {
                                             trianglePoint[2].Y -= 20;
@@ -728,7 +721,7 @@ namespace stockChartUser
                             System.Drawing.Color.Yellow,
                                             System.Drawing.Color.Yellow,
                                             60);
-                                            if (currentData[yCount - dayPerAvgLine] % 10000 == 846 && MIN1_DATA)
+                                            if (currentData[yCount - NEXT] % 10000 == 846 && MIN1_DATA)
                                             {
                                                 graph.DrawString("買進訊號", new System.Drawing.Font("新細明體", 12),
                                                     draw_signal_brush_buy,
@@ -789,14 +782,14 @@ namespace stockChartUser
                                     status = notBuySellAgain;
                                 }
                             }
-                            else if ((((currentDataNDayAvgFast[yCount / dayPerAvgLine] > currentDataNDayAvgSlow[yCount / dayPerAvgLine]) && (currentDataNDayAvgFast[(yCount / dayPerAvgLine) - 1]) <= currentDataNDayAvgSlow[(yCount / dayPerAvgLine) - 1])) || (currentData[yCount - dayPerAvgLine] % 10000 == 846 && MIN1_DATA && currentDataNDayAvgFast[yCount / dayPerAvgLine] > currentDataNDayAvgSlow[yCount / dayPerAvgLine]))
+                            else if ((((currentDataNDayAvgFast[yCount / NEXT] > currentDataNDayAvgSlow[yCount / NEXT]) && (currentDataNDayAvgFast[(yCount / NEXT) - 1]) <= currentDataNDayAvgSlow[(yCount / NEXT) - 1])) || (currentData[yCount - NEXT] % 10000 == 846 && MIN1_DATA && currentDataNDayAvgFast[yCount / NEXT] > currentDataNDayAvgSlow[yCount / NEXT]))
                             {
                                 if (status == notBuySellAgain ||
                                     status == defaultNotBuySellAgain)
                                 {
                                     if (lastSignal)
                                     {
-                                        buyOrSellIndex = yCount / dayPerAvgLine;
+                                        buyOrSellIndex = yCount / NEXT;
                                         lastSignal = false;
                                     }
                                     System.Drawing.Point[] trianglePoint = null;
@@ -808,11 +801,11 @@ namespace stockChartUser
                                     {
                                         trianglePoint = new System.Drawing.Point[3];
                                         trianglePoint[0].X = index + kLineWidth / 2;
-                                        trianglePoint[0].Y = yAvgSlow[yCount / dayPerAvgLine];
+                                        trianglePoint[0].Y = yAvgSlow[yCount / NEXT];
                                         trianglePoint[1].X = index - 10;
-                                        trianglePoint[1].Y = yAvgSlow[yCount / dayPerAvgLine] - 20;
+                                        trianglePoint[1].Y = yAvgSlow[yCount / NEXT] - 20;
                                         trianglePoint[2].X = index + kLineWidth + 10;
-                                        trianglePoint[2].Y = yAvgSlow[yCount / dayPerAvgLine] - 20;
+                                        trianglePoint[2].Y = yAvgSlow[yCount / NEXT] - 20;
                                         if (trianglePoint[2].Y < 0)
                                         {
                                             trianglePoint[2].Y += 20;
@@ -891,7 +884,7 @@ namespace stockChartUser
                     }
 
                     // Period labels are written where this bar's period differs from the bar to
-                    // its left (yCount - 7). That places each label at the first bar of a new
+                    // its left (yCount - NEXT). That places each label at the first bar of a new
                     // period. In daily view the label is year/month, in the menuItem28 view it is
                     // the month alone, in the menuItem29 view it is the year, and for 1-minute
                     // data it is the value's second-to-last two digits.
@@ -899,11 +892,11 @@ namespace stockChartUser
                     {
                         // The bar to the left does not exist for the first record, so that bar
                         // gets no label.
-                        if (yCount >= dayPerAvgLine)
+                        if (yCount >= NEXT)
                         {
-                            long yearShow = tempDate[yCount + dateIndex] / 10000;
-                            long monthWeShow = (tempDate[yCount + dateIndex] / 100) % 100;
-                            long monthWsShow = (tempDate[yCount - dayPerAvgLine + dateIndex] / 100) % 100;
+                            long yearShow = currentData[yCount + DATE] / 10000;
+                            long monthWeShow = (currentData[yCount + DATE] / 100) % 100;
+                            long monthWsShow = (currentData[yCount - NEXT + DATE] / 100) % 100;
                             if (monthWeShow != monthWsShow)
                             {
                                 brush = new System.Drawing.Drawing2D.LinearGradientBrush(
@@ -919,11 +912,11 @@ namespace stockChartUser
                     }
                     else if (menuItem28.Checked)
                     {
-                        if (yCount >= dayPerAvgLine)
+                        if (yCount >= NEXT)
                         {
-                            long yearShow = tempDate[yCount + dateIndex] / 10000;
-                            long monthWeShow = (tempDate[yCount + dateIndex] / 100) % 100;
-                            long monthWsShow = (tempDate[yCount - dayPerAvgLine + dateIndex] / 100) % 100;
+                            long yearShow = currentData[yCount + DATE] / 10000;
+                            long monthWeShow = (currentData[yCount + DATE] / 100) % 100;
+                            long monthWsShow = (currentData[yCount - NEXT + DATE] / 100) % 100;
                             if (monthWeShow != monthWsShow)
                             {
                                 brush = new System.Drawing.Drawing2D.LinearGradientBrush(
@@ -939,10 +932,10 @@ namespace stockChartUser
                     }
                     else if (menuItem29.Checked)
                     {
-                        if (yCount >= dayPerAvgLine)
+                        if (yCount >= NEXT)
                         {
-                            long yearWs = tempDate[yCount - (dayPerAvgLine) + dateIndex] / 10000;
-                            long yearWe = tempDate[yCount + dateIndex] / 10000;
+                            long yearWs = currentData[yCount - NEXT + DATE] / 10000;
+                            long yearWe = currentData[yCount + DATE] / 10000;
                             if (yearWs != yearWe)
                             {
                                 brush = new System.Drawing.Drawing2D.LinearGradientBrush(
@@ -958,10 +951,10 @@ namespace stockChartUser
                     }
                     else if (MIN1_DATA)
                     {
-                        if (yCount >= dayPerAvgLine)
+                        if (yCount >= NEXT)
                         {
-                            long monthShow = (tempDate[yCount + dateIndex] / 100);
-                            long monthShowPre = (tempDate[yCount - dayPerAvgLine + dateIndex] / 100);
+                            long monthShow = (currentData[yCount + DATE] / 100);
+                            long monthShowPre = (currentData[yCount - NEXT + DATE] / 100);
                             if (monthShow != monthShowPre)
                             {
                                 brush = new System.Drawing.Drawing2D.LinearGradientBrush(
@@ -975,10 +968,10 @@ namespace stockChartUser
                             }
                         }
                     }
-                    else if (yCount >= dayPerAvgLine)
+                    else if (yCount >= NEXT)
                     {
-                        long yMs = tempDate[yCount + dateIndex] / 10000;
-                        long yWs = tempDate[yCount - dayPerAvgLine + dateIndex] / 10000;
+                        long yMs = currentData[yCount + DATE] / 10000;
+                        long yWs = currentData[yCount - NEXT + DATE] / 10000;
                         if (yMs != yWs)
                         {
                             brush = new System.Drawing.Drawing2D.LinearGradientBrush(
@@ -992,7 +985,7 @@ namespace stockChartUser
                         }
                     }
                     // Step one record back in the data and one bar slot left on screen.
-                    yCount -= dayPerAvgLine;
+                    yCount -= NEXT;
                     index -= kLineWidth + gapWidth;
                 }
                 // No crossing was found among the bars on screen. The search continues backward
@@ -1003,23 +996,23 @@ namespace stockChartUser
                 {
                     // The loop ends once the bar number minus 1 goes below 0, so the comparison
                     // with the bar to the left never reads index -1.
-                    while ((yCount / dayPerAvgLine - 1) >= 0)
+                    while ((yCount / NEXT - 1) >= 0)
                     {
-                        if ((currentDataNDayAvgFast[yCount / dayPerAvgLine] > currentDataNDayAvgSlow[yCount / dayPerAvgLine])
-                            && (currentDataNDayAvgFast[yCount / dayPerAvgLine - 1]) <= currentDataNDayAvgSlow[yCount / dayPerAvgLine - 1])
+                        if ((currentDataNDayAvgFast[yCount / NEXT] > currentDataNDayAvgSlow[yCount / NEXT])
+                            && (currentDataNDayAvgFast[yCount / NEXT - 1]) <= currentDataNDayAvgSlow[yCount / NEXT - 1])
                         {
-                            buyOrSellIndex = yCount / dayPerAvgLine;
+                            buyOrSellIndex = yCount / NEXT;
                             lastSignal = false;
                             break;
                         }
-                        else if ((currentDataNDayAvgFast[yCount / dayPerAvgLine] < currentDataNDayAvgSlow[yCount / dayPerAvgLine])
-                            && (currentDataNDayAvgFast[yCount / dayPerAvgLine - 1]) >= currentDataNDayAvgSlow[yCount / dayPerAvgLine - 1])
+                        else if ((currentDataNDayAvgFast[yCount / NEXT] < currentDataNDayAvgSlow[yCount / NEXT])
+                            && (currentDataNDayAvgFast[yCount / NEXT - 1]) >= currentDataNDayAvgSlow[yCount / NEXT - 1])
                         {
-                            buyOrSellIndex = yCount / dayPerAvgLine;
+                            buyOrSellIndex = yCount / NEXT;
                             lastSignal = false;
                             break;
                         }
-                        yCount -= dayPerAvgLine;
+                        yCount -= NEXT;
                     }
                 }
                 // Set last so that readers of canDrawLine see buyOrSellIndex already final.

@@ -14,7 +14,7 @@ namespace stockChartUser
 		/// overlays, volume bars and date labels. canDrawLine is held false while this runs and is
 		/// set true again on every exit except the early return when y is null.
 		/// </summary>
-		private void drawRedAndGreenKLine(Graphics gSource)
+		private void drawRedAndGreenKLine(Graphics g)
 		{
 
 			try
@@ -41,24 +41,19 @@ namespace stockChartUser
 
 				canDrawLine = false;
 
-				long[] dt = currentData;
-				Graphics g = gSource;
-				int rgYear = 0, rgOpen = 1, rgLow = 2,
-					rgHigh = 3, rgClose = 4, rgAmount = 5;
 
-				int rgMonth_NEW = 7;
 
 				// This is how many bars fit across the image. The loop below is limited by s and
 				// yCount, not by this value.
 				int redAndGreenKLineLength
 					= backImg_redAndGreenKline.Width /
 					(kLineWidth + gapWidth);
-				// y and currentData store seven values per bar: date, open, low, high, close,
+				// y and currentData store seven values per bar: date, open, high, low, close,
 				// amount, and one more. yCount is the offset of the newest bar drawn. The last
 				// DAYSHIFT bars and one extra block of seven are skipped. For example, with
 				// y.Length 700 and DAYSHIFT 2, yCount = 693 - 14 = 679.
-				yCount = (y.Length - rgMonth_NEW) -
-					(DAYSHIFT * rgMonth_NEW);
+				yCount = (y.Length - NEXT) -
+					(DAYSHIFT * NEXT);
 
 
 				LinearGradientBrush br = new LinearGradientBrush
@@ -121,161 +116,161 @@ namespace stockChartUser
 
 					if (drawRedGreenYellowLine)
 					{
-						// Per-bar series are indexed by yCount / 7, that is, the bar number.
+						// Per-bar series are indexed by yCount / NEXT, that is, the bar number.
 						// currentData holds raw prices and is scaled by 100 to compare against the
 						// averages.
-						if (currentDataNDayAvgFast[yCount / rgMonth_NEW] >= currentDataNDayAvgSlow[yCount / rgMonth_NEW])
+						if (currentDataNDayAvgFast[yCount / NEXT] >= currentDataNDayAvgSlow[yCount / NEXT])
 						{
 							//偏多格局即AVG_FAST慢線>=AVG_SLOW快線
-							if (currentData[yCount + rgHigh] * 100 >= currentDataNDayAvgFast[
-								yCount / rgMonth_NEW])
+							if (currentData[yCount + LOW] * 100 >= currentDataNDayAvgFast[
+								yCount / NEXT])
 							{
 								//偏多格局中的KBar要畫紅色
-								if (y[yCount + rgOpen] < y[yCount + rgClose])
+								if (y[yCount + OPEN] < y[yCount + CLOSE])
 								{
 									System.Drawing.Rectangle rect = new System.Drawing.Rectangle
-										(s, y[yCount + rgOpen], kLineWidth,
-										 y[yCount + rgClose] - y[yCount + rgOpen]);
+										(s, y[yCount + OPEN], kLineWidth,
+										 y[yCount + CLOSE] - y[yCount + OPEN]);
 									LinearGradientBrush rgb = new LinearGradientBrush
 										(rect, Color.Red, Color.Red, 60);
 									g.FillRectangle(rgb, rect);
 								}
-								else if (y[yCount + rgOpen] > y[yCount + rgClose])
+								else if (y[yCount + OPEN] > y[yCount + CLOSE])
 								{
 									System.Drawing.Rectangle rect = new System.Drawing.Rectangle
-										(s, y[yCount + rgClose], kLineWidth,
-										 y[yCount + rgOpen] - y[yCount + rgClose]);
+										(s, y[yCount + CLOSE], kLineWidth,
+										 y[yCount + OPEN] - y[yCount + CLOSE]);
 									LinearGradientBrush rgb = new LinearGradientBrush
 										(rect, Color.Red, Color.Red, 60);
 									g.FillRectangle(rgb, rect);
 								}
-								else if (y[yCount + rgOpen] == y[yCount + rgClose])
+								else if (y[yCount + OPEN] == y[yCount + CLOSE])
 								{
 									g.DrawLine(new Pen(Color.Red, 1f),
 										s,
-										y[yCount + rgClose],
+										y[yCount + CLOSE],
 										s + kLineWidth,
-										y[yCount + rgClose]);
+										y[yCount + CLOSE]);
 								}
 
 								g.DrawLine(new Pen(Color.Red, 1f),
 									s + kLineWidth / 2,
-									y[yCount + rgLow],
+									y[yCount + HIGH],
 									s + kLineWidth / 2,
-									y[yCount + rgHigh]);
+									y[yCount + LOW]);
 
 							}
 							else
 							{
 								//偏多格局中的KBar要畫黃色
-								if (y[yCount + rgOpen] < y[yCount + rgClose])
+								if (y[yCount + OPEN] < y[yCount + CLOSE])
 								{
 									System.Drawing.Rectangle rect = new System.Drawing.Rectangle
-										(s, y[yCount + rgOpen], kLineWidth,
-										 y[yCount + rgClose] - y[yCount + rgOpen]);
+										(s, y[yCount + OPEN], kLineWidth,
+										 y[yCount + CLOSE] - y[yCount + OPEN]);
 									LinearGradientBrush rgb = new LinearGradientBrush
 										(rect, Color.Yellow, Color.Yellow, 60);
 									g.FillRectangle(rgb, rect);
 								}
-								else if (y[yCount + rgOpen] > y[yCount + rgClose])
+								else if (y[yCount + OPEN] > y[yCount + CLOSE])
 								{
 									System.Drawing.Rectangle rect = new System.Drawing.Rectangle
-										(s, y[yCount + rgClose], kLineWidth,
-										 y[yCount + rgOpen] - y[yCount + rgClose]);
+										(s, y[yCount + CLOSE], kLineWidth,
+										 y[yCount + OPEN] - y[yCount + CLOSE]);
 									LinearGradientBrush rgb = new LinearGradientBrush
 										(rect, Color.Yellow, Color.Yellow, 60);
 									g.FillRectangle(rgb, rect);
 								}
-								else if (y[yCount + rgOpen] == y[yCount + rgClose])
+								else if (y[yCount + OPEN] == y[yCount + CLOSE])
 								{
 									g.DrawLine(new Pen(Color.Yellow, 1f),
 										s,
-										y[yCount + rgClose],
+										y[yCount + CLOSE],
 										s + kLineWidth,
-										y[yCount + rgClose]);
+										y[yCount + CLOSE]);
 								}
 
 								g.DrawLine(new Pen(Color.Yellow, 1f),
 									s + kLineWidth / 2,
-									y[yCount + rgLow],
+									y[yCount + HIGH],
 									s + kLineWidth / 2,
-									y[yCount + rgHigh]);
+									y[yCount + LOW]);
 
 							}
 
 						}
 						else
 						{	//偏空格局即AVG_FAST慢線<AVG_SLOW快線
-							if (currentData[yCount + rgLow] * 100 <= currentDataNDayAvgFast[
-								yCount / rgMonth_NEW])
+							if (currentData[yCount + HIGH] * 100 <= currentDataNDayAvgFast[
+								yCount / NEXT])
 							{
-								if (y[yCount + rgOpen] < y[yCount + rgClose])
+								if (y[yCount + OPEN] < y[yCount + CLOSE])
 								{
 									System.Drawing.Rectangle rect = new System.Drawing.Rectangle
-										(s, y[yCount + rgOpen], kLineWidth,
-										 y[yCount + rgClose] - y[yCount + rgOpen]);
+										(s, y[yCount + OPEN], kLineWidth,
+										 y[yCount + CLOSE] - y[yCount + OPEN]);
 									LinearGradientBrush rgb = new LinearGradientBrush
 										(rect, Color.Green, Color.Green, 60);
 									g.FillRectangle(rgb, rect);
 								}
-								else if (y[yCount + rgOpen] > y[yCount + rgClose])
+								else if (y[yCount + OPEN] > y[yCount + CLOSE])
 								{
 									System.Drawing.Rectangle rect = new System.Drawing.Rectangle
-										(s, y[yCount + rgClose], kLineWidth,
-										 y[yCount + rgOpen] - y[yCount + rgClose]);
+										(s, y[yCount + CLOSE], kLineWidth,
+										 y[yCount + OPEN] - y[yCount + CLOSE]);
 									LinearGradientBrush rgb = new LinearGradientBrush
 										(rect, Color.Green, Color.Green, 60);
 									g.FillRectangle(rgb, rect);
 								}
-								else if (y[yCount + rgOpen] == y[yCount + rgClose])
+								else if (y[yCount + OPEN] == y[yCount + CLOSE])
 								{
 									g.DrawLine(new Pen(Color.Green, 1f),
 										s,
-										y[yCount + rgClose],
+										y[yCount + CLOSE],
 										s + kLineWidth,
-										y[yCount + rgClose]);
+										y[yCount + CLOSE]);
 								}
 
 								g.DrawLine(new Pen(Color.Green, 1f),
 									s + kLineWidth / 2,
-									y[yCount + rgLow],
+									y[yCount + HIGH],
 									s + kLineWidth / 2,
-									y[yCount + rgHigh]);
+									y[yCount + LOW]);
 							}
 							else
 							{
-								if (y[yCount + rgOpen] < y[yCount + rgClose])
+								if (y[yCount + OPEN] < y[yCount + CLOSE])
 								{
 									System.Drawing.Rectangle rect = new System.Drawing.Rectangle
-										(s, y[yCount + rgOpen], kLineWidth,
-										 y[yCount + rgClose] - y[yCount + rgOpen]);
+										(s, y[yCount + OPEN], kLineWidth,
+										 y[yCount + CLOSE] - y[yCount + OPEN]);
 									LinearGradientBrush rgb = new LinearGradientBrush
 										(rect, Color.Yellow, Color.Yellow, 60);
 									g.FillRectangle(rgb, rect);
 								}
-								else if (y[yCount + rgOpen] > y[yCount + rgClose])
+								else if (y[yCount + OPEN] > y[yCount + CLOSE])
 								{
 									System.Drawing.Rectangle rect = new System.Drawing.Rectangle
-										(s, y[yCount + rgClose], kLineWidth,
-										 y[yCount + rgOpen] - y[yCount + rgClose]);
+										(s, y[yCount + CLOSE], kLineWidth,
+										 y[yCount + OPEN] - y[yCount + CLOSE]);
 									LinearGradientBrush rgb = new LinearGradientBrush
 										(rect, Color.Yellow, Color.Yellow, 60);
 									g.FillRectangle(rgb, rect);
 								}
-								else if (y[yCount + rgOpen] == y[yCount + rgClose])
+								else if (y[yCount + OPEN] == y[yCount + CLOSE])
 								{
 									g.DrawLine(new Pen(Color.Yellow, 1f),
 										s,
-										y[yCount + rgClose],
+										y[yCount + CLOSE],
 										s + kLineWidth,
-										y[yCount + rgClose]);
+										y[yCount + CLOSE]);
 								}
 
 								g.DrawLine(new Pen(Color.Yellow, 1f),
 									s + kLineWidth / 2,
-									y[yCount + rgLow],
+									y[yCount + HIGH],
 									s + kLineWidth / 2,
-									y[yCount + rgHigh]);
+									y[yCount + LOW]);
 
 							}
 						}
@@ -285,83 +280,83 @@ namespace stockChartUser
 											// In SAR mode, the colour depends only on where the
 											// close sits relative to the SAR value: below it draws
 											// green, at or above it draws red.
-											if (currentData[yCount + rgClose] < currentData_SAR[yCount / rgMonth_NEW])
+											if (currentData[yCount + CLOSE] < currentData_SAR[yCount / NEXT])
 											{
-														if (y[yCount + rgOpen] < y[yCount + rgClose])
+														if (y[yCount + OPEN] < y[yCount + CLOSE])
 														{
 															System.Drawing.Rectangle rect = new System.Drawing.Rectangle
-																(s, y[yCount + rgOpen], kLineWidth,
-																 y[yCount + rgClose] - y[yCount + rgOpen]);
+																(s, y[yCount + OPEN], kLineWidth,
+																 y[yCount + CLOSE] - y[yCount + OPEN]);
 															LinearGradientBrush rgb = new LinearGradientBrush
 																(rect, color_for_red_and_green_line_Green, color_for_red_and_green_line_Green, 60);
 															g.FillRectangle(rgb, rect);
 														}
-														else if (y[yCount + rgOpen] > y[yCount + rgClose])
+														else if (y[yCount + OPEN] > y[yCount + CLOSE])
 														{
 															System.Drawing.Rectangle rect = new System.Drawing.Rectangle
-																(s, y[yCount + rgClose], kLineWidth,
-																 y[yCount + rgOpen] - y[yCount + rgClose]);
+																(s, y[yCount + CLOSE], kLineWidth,
+																 y[yCount + OPEN] - y[yCount + CLOSE]);
 															LinearGradientBrush rgb = new LinearGradientBrush
 															 (rect, color_for_red_and_green_line_Green, color_for_red_and_green_line_Green, 60);
 															g.FillRectangle(rgb, rect);
 														}
-														else if (y[yCount + rgOpen] == y[yCount + rgClose])
+														else if (y[yCount + OPEN] == y[yCount + CLOSE])
 														{
 															g.DrawLine(new Pen(color_for_red_and_green_line_Green, 1f),
 																s,
-																y[yCount + rgClose],
+																y[yCount + CLOSE],
 																s + kLineWidth,
-																y[yCount + rgClose]);
+																y[yCount + CLOSE]);
 														}
 
 														g.DrawLine(new Pen(color_for_red_and_green_line_Green, 1f),
 															s + kLineWidth / 2,
-															y[yCount + rgLow],
+															y[yCount + HIGH],
 															s + kLineWidth / 2,
-															y[yCount + rgHigh]);
+															y[yCount + LOW]);
 
 											}
 											else
 											{
-												if (y[yCount + rgOpen] < y[yCount + rgClose])
+												if (y[yCount + OPEN] < y[yCount + CLOSE])
 												{
 													System.Drawing.Rectangle rect = new System.Drawing.Rectangle
-														(s, y[yCount + rgOpen], kLineWidth,
-														 y[yCount + rgClose] - y[yCount + rgOpen]);
+														(s, y[yCount + OPEN], kLineWidth,
+														 y[yCount + CLOSE] - y[yCount + OPEN]);
 													LinearGradientBrush rgb = new LinearGradientBrush
 														(rect, color_for_red_and_green_line_Red, color_for_red_and_green_line_Red, 60);
 													g.FillRectangle(rgb, rect);
 												}
-												else if (y[yCount + rgOpen] > y[yCount + rgClose])
+												else if (y[yCount + OPEN] > y[yCount + CLOSE])
 												{
 													System.Drawing.Rectangle rect = new System.Drawing.Rectangle
-														(s, y[yCount + rgClose], kLineWidth,
-														 y[yCount + rgOpen] - y[yCount + rgClose]);
+														(s, y[yCount + CLOSE], kLineWidth,
+														 y[yCount + OPEN] - y[yCount + CLOSE]);
 													LinearGradientBrush rgb = new LinearGradientBrush
 													 (rect, color_for_red_and_green_line_Red, color_for_red_and_green_line_Red, 60);
 													g.FillRectangle(rgb, rect);
 												}
-												else if (y[yCount + rgOpen] == y[yCount + rgClose])
+												else if (y[yCount + OPEN] == y[yCount + CLOSE])
 												{
 													g.DrawLine(new Pen(color_for_red_and_green_line_Red, 1f),
 														s,
-														y[yCount + rgClose],
+														y[yCount + CLOSE],
 														s + kLineWidth,
-														y[yCount + rgClose]);
+														y[yCount + CLOSE]);
 												}
 
 												g.DrawLine(new Pen(color_for_red_and_green_line_Red, 1f),
 													s + kLineWidth / 2,
-													y[yCount + rgLow],
+													y[yCount + HIGH],
 													s + kLineWidth / 2,
-													y[yCount + rgHigh]);
+													y[yCount + LOW]);
 
-											}  // if (currentData[yCount + rgClose] < currentData_SAR[yCount / rgMonth_NEW])
+											}  // if (currentData[yCount + CLOSE] < currentData_SAR[yCount / NEXT])
 
 					}
 
 					// draw buy sell signal
-					if (draw_Buy_Sell_Signal_for_RedGreen_LINE && yCount >= rgMonth_NEW)
+					if (draw_Buy_Sell_Signal_for_RedGreen_LINE && yCount >= NEXT)
 					{
 						// Buy and sell markers are not drawn when userName contains this string.
 						if (userName.IndexOf("user0000001") < 0)
@@ -369,22 +364,22 @@ namespace stockChartUser
 							// A sell is marked where the close falls below SAR and the previous
 							// bar closed above its SAR. For 1-minute data, a bar whose previous
 							// bar's time part is 846 is also marked when the close is below SAR.
-							// This reads the previous bar through yCount - 7, so the oldest bar
+							// This reads the previous bar through yCount - NEXT, so the oldest bar
 							// gets no marker.
 							if (
-								(currentData[yCount + rgClose] < currentData_SAR[yCount / rgMonth_NEW]
-					   && currentData[yCount - rgMonth_NEW + rgClose] > currentData_SAR[yCount / rgMonth_NEW - 1])
-								|| (currentData[yCount - rgMonth_NEW] % 10000 == 846 && MIN1_DATA && currentData[yCount + rgClose] < currentData_SAR[yCount / rgMonth_NEW])
+								(currentData[yCount + CLOSE] < currentData_SAR[yCount / NEXT]
+					   && currentData[yCount - NEXT + CLOSE] > currentData_SAR[yCount / NEXT - 1])
+								|| (currentData[yCount - NEXT] % 10000 == 846 && MIN1_DATA && currentData[yCount + CLOSE] < currentData_SAR[yCount / NEXT])
 								)
 							{
 								PointF[] pf = new
 									PointF[3];
 								pf[0].X = s + kLineWidth / 2;
-								pf[0].Y = y[yCount + rgLow];
+								pf[0].Y = y[yCount + HIGH];
 								pf[1].X = s - 5;
-								pf[1].Y = y[yCount + rgLow] - 10;
+								pf[1].Y = y[yCount + HIGH] - 10;
 								pf[2].X = s + kLineWidth + 5;
-								pf[2].Y = y[yCount + rgLow] - 10;
+								pf[2].Y = y[yCount + HIGH] - 10;
 
 								// If the downward triangle would go above the top edge, it is
 								// shifted down by 20 pixels so it stays visible.
@@ -434,9 +429,9 @@ namespace stockChartUser
 								}
 							}
 							else if (
-								(currentData[yCount + rgClose] > currentData_SAR[yCount / rgMonth_NEW]
-						 && currentData[yCount - rgMonth_NEW + rgClose] < currentData_SAR[yCount / rgMonth_NEW - 1])
-								 || (currentData[yCount - rgMonth_NEW] % 10000 == 846 && MIN1_DATA && currentData[yCount + rgClose] > currentData_SAR[yCount / rgMonth_NEW])
+								(currentData[yCount + CLOSE] > currentData_SAR[yCount / NEXT]
+						 && currentData[yCount - NEXT + CLOSE] < currentData_SAR[yCount / NEXT - 1])
+								 || (currentData[yCount - NEXT] % 10000 == 846 && MIN1_DATA && currentData[yCount + CLOSE] > currentData_SAR[yCount / NEXT])
 								 )
 							{
 								Point[] pf = null;
@@ -447,11 +442,11 @@ namespace stockChartUser
 								pf = new
 										Point[3];
 								pf[0].X = s + kLineWidth / 2;
-								pf[0].Y = y[yCount + rgHigh];
+								pf[0].Y = y[yCount + LOW];
 								pf[1].X = s - 5;
-								pf[1].Y = y[yCount + rgHigh] + 10;
+								pf[1].Y = y[yCount + LOW] + 10;
 								pf[2].X = s + kLineWidth + 5;
-								pf[2].Y = y[yCount + rgHigh] + 10;
+								pf[2].Y = y[yCount + LOW] + 10;
 								// This is the mirror of the sell case: if the triangle would run
 								// below the bottom of the panel, it is lifted by 20 pixels.
 								if (pf[2].Y > panelHeight)
@@ -505,12 +500,12 @@ namespace stockChartUser
 
 
 
-					// For 1-minute data, these overlays are skipped for the first 15 bars (yCount
-					// up to 105). When menuItem70 is unchecked, only the first 14 are skipped.
-					if (yCount > rgMonth_NEW * 14 ||
+					// For 1-minute data, these overlays are skipped for the first 16 bars (yCount
+					// up to 105). When menuItem70 is unchecked, only the first 15 (yCount up to 98).
+					if (yCount > NEXT * 14 ||
 						!MIN1_DATA)
 					{
-						if (yCount > rgMonth_NEW * 15 ||
+						if (yCount > NEXT * 15 ||
 							!MIN1_DATA ||
 							menuItem70.Checked == false)
 						{
@@ -550,18 +545,18 @@ namespace stockChartUser
 					if (drawBIAS_BALL)
 					{
 						//单日乖离率=(当日收盘价 - 当日平均成本.Avg_A)/当日平均成本.Avg_A
-						double m5 = currentData[yCount + 4] * 100;
-						double m20 = currentDataNDayAvgFast[yCount / 7];
+						double m5 = currentData[yCount + CLOSE] * 100;
+						double m20 = currentDataNDayAvgFast[yCount / NEXT];
 						double bias = (m5 - m20) / m20;
 						if (bias > 0.03)
 						{
 							PointF[] pf = new PointF[3];
 							pf[0].X = s + kLineWidth / 2;
-							pf[0].Y = yAvgSlow[yCount / 7];//forYieldH
+							pf[0].Y = yAvgSlow[yCount / NEXT];//forYieldH
 							pf[1].X = s - 10;
-							pf[1].Y = yAvgSlow[yCount / 7] - 20;//forYieldH
+							pf[1].Y = yAvgSlow[yCount / NEXT] - 20;//forYieldH
 							pf[2].X = s + kLineWidth + 10;
-							pf[2].Y = yAvgSlow[yCount / 7] - 20;//forYieldH
+							pf[2].Y = yAvgSlow[yCount / NEXT] - 20;//forYieldH
 							if (pf[2].Y < 0)
 							{
 								pf[2].Y = pf[2].Y + 20;
@@ -609,22 +604,22 @@ namespace stockChartUser
 					}
 
 					//drawAVG AVG AVG AVG AVG AVG AVG AVG AVG AVG AVG AVG AVG
-					if (ifDrawAvg == true && yCount / 7 >= 1)
+					if (ifDrawAvg == true && yCount / NEXT >= 1)
 					{
 						// Each segment joins this bar's centre to the previous bar's centre, one
-						// step of kLineWidth + gapWidth to the left. The oldest bar, yCount / 7 ==
+						// step of kLineWidth + gapWidth to the left. The oldest bar, yCount / NEXT ==
 						// 0, has no previous bar and gets no segment.
 						g.DrawLine(new Pen(Color.White, 2f),
 							s + kLineWidth / 2,
-						   yAvgSlow[yCount / 7],//forYieldH
+						   yAvgSlow[yCount / NEXT],//forYieldH
 							s - kLineWidth / 2 - gapWidth,
-						   yAvgSlow[yCount / 7 - 1]);//forYieldH
+						   yAvgSlow[yCount / NEXT - 1]);//forYieldH
 
 						g.DrawLine(new Pen(Color.Yellow, 2f),
 							s + kLineWidth / 2,
-						   yAvgFast[yCount / 7],//forYieldH
+						   yAvgFast[yCount / NEXT],//forYieldH
 							s - kLineWidth / 2 - gapWidth,
-						   yAvgFast[yCount / 7 - 1]);//forYieldH
+						   yAvgFast[yCount / NEXT - 1]);//forYieldH
 					}
 
 					try
@@ -690,42 +685,42 @@ namespace stockChartUser
 
 					}
 
-					if (IF_CAN_DRAW_HIGH_LOW && yCount / 7 >= 1)
+					if (IF_CAN_DRAW_HIGH_LOW && yCount / NEXT >= 1)
 					{
 						g.DrawLine(new Pen(Color.White, 1f),
 							s + kLineWidth / 2,
-						   y_HIGH[yCount / 7],//forYieldH
+						   y_HIGH[yCount / NEXT],//forYieldH
 							s - kLineWidth / 2 - gapWidth,
-						   y_HIGH[yCount / 7 - 1]);//forYieldH
+						   y_HIGH[yCount / NEXT - 1]);//forYieldH
 						g.DrawLine(new Pen(Color.Yellow, 1f),
 							s + kLineWidth / 2,
-						   y_LOW[yCount / 7],//forYieldH
+						   y_LOW[yCount / NEXT],//forYieldH
 							s - kLineWidth / 2 - gapWidth,
-						   y_LOW[yCount / 7 - 1]);//forYieldH
+						   y_LOW[yCount / NEXT - 1]);//forYieldH
 					}
 
-					if (IF_CAN_DRAW_HIGH_LOW_FOR_RED_GREEN_LINE && yCount / 7 >= 1)
+					if (IF_CAN_DRAW_HIGH_LOW_FOR_RED_GREEN_LINE && yCount / NEXT >= 1)
 					{
 						g.DrawLine(new Pen(Color.White, 1f),
 							s + kLineWidth / 2,
-						   y_HIGH_RED_GREEN_LINE[yCount / 7],//forYieldH
+						   y_HIGH_RED_GREEN_LINE[yCount / NEXT],//forYieldH
 							s - kLineWidth / 2 - gapWidth,
-						   y_HIGH_RED_GREEN_LINE[yCount / 7 - 1]);//forYieldH
+						   y_HIGH_RED_GREEN_LINE[yCount / NEXT - 1]);//forYieldH
 						g.DrawLine(new Pen(Color.Yellow, 1f),
 							s + kLineWidth / 2,
-						   y_LOW_RED_GREEN_LINE[yCount / 7],//forYieldH
+						   y_LOW_RED_GREEN_LINE[yCount / NEXT],//forYieldH
 							s - kLineWidth / 2 - gapWidth,
-						   y_LOW_RED_GREEN_LINE[yCount / 7 - 1]);//forYieldH
+						   y_LOW_RED_GREEN_LINE[yCount / NEXT - 1]);//forYieldH
 					}
 					///////畫輛//////////////////////////////////
-					if (backImgAmount.Height - y[yCount + rgAmount] + 2 > 0)
+					if (backImgAmount.Height - y[yCount + AMOUNT] + 2 > 0)
 					{
-						if (currentData[yCount + rgClose] < currentData_SAR[yCount / rgMonth_NEW])
+						if (currentData[yCount + CLOSE] < currentData_SAR[yCount / NEXT])
 						{
 							System.Drawing.Rectangle rect = new System.Drawing.Rectangle
-								(s, y[yCount + rgAmount] - 2, kLineWidth,
+								(s, y[yCount + AMOUNT] - 2, kLineWidth,
 							  backImgAmount.Height -
-							  y[yCount + rgAmount] + 2);
+							  y[yCount + AMOUNT] + 2);
 							LinearGradientBrush rgb = new LinearGradientBrush
 								(rect, Color.Green, Color.Green, 60);
 							gAmount.FillRectangle(rgb, rect);
@@ -733,9 +728,9 @@ namespace stockChartUser
 						else
 						{
 							System.Drawing.Rectangle rect = new System.Drawing.Rectangle
-								(s, y[yCount + rgAmount] - 2, kLineWidth,
+								(s, y[yCount + AMOUNT] - 2, kLineWidth,
 							  backImgAmount.Height -
-							  y[yCount + rgAmount] + 2);
+							  y[yCount + AMOUNT] + 2);
 							LinearGradientBrush rgb = new LinearGradientBrush
 								(rect, Color.Red, Color.Red, 60);
 							gAmount.FillRectangle(rgb, rect);
@@ -749,25 +744,25 @@ namespace stockChartUser
 						ifFirstPlaySound = false;
 					}
 
-					if (yCount > rgMonth_NEW * 14 ||
+					if (yCount > NEXT * 14 ||
 						!MIN1_DATA)
 					{
-						if (yCount > rgMonth_NEW * 15 ||
+						if (yCount > NEXT * 15 ||
 							!MIN1_DATA)
 						{
 							if (INVERSE_DRAW == true && RG_INVERSE_ADD != null)
 							{
 								// RG_INVERSE_ADD gives -1 for a buy marker below the slow average
 								// and 1 for a sell marker above it. Any other value draws nothing.
-								if (RG_INVERSE_ADD[yCount / rgMonth_NEW] == -1) //畫買在線下方
+								if (RG_INVERSE_ADD[yCount / NEXT] == -1) //畫買在線下方
 								{
 									PointF[] pf = new PointF[3];
 									pf[0].X = s + kLineWidth / 2;
-									pf[0].Y = yAvgSlow[yCount / 7];//forYieldH
+									pf[0].Y = yAvgSlow[yCount / NEXT];//forYieldH
 									pf[1].X = s - 10;
-									pf[1].Y = yAvgSlow[yCount / 7] + 20;//forYieldH
+									pf[1].Y = yAvgSlow[yCount / NEXT] + 20;//forYieldH
 									pf[2].X = s + kLineWidth + 10;
-									pf[2].Y = yAvgSlow[yCount / 7] + 20;//forYieldH
+									pf[2].Y = yAvgSlow[yCount / NEXT] + 20;//forYieldH
 									// This keeps the buy triangle inside the panel by lifting it
 									// 20 pixels when it would run past the bottom.
 									if (pf[2].Y > panelHeight)
@@ -791,7 +786,7 @@ namespace stockChartUser
 													(0, 0, 10, 10), Color.Yellow,
 												  Color.Yellow, 60);
 
-										if (currentData[yCount - rgMonth_NEW] % 10000 == 846 && MIN1_DATA)
+										if (currentData[yCount - NEXT] % 10000 == 846 && MIN1_DATA)
 										{
 											g.DrawString("買進訊號", new Font("新細明體", 12f), br2,
 											(float)pf[1].X + 22, (float)pf[0].Y);
@@ -821,15 +816,15 @@ namespace stockChartUser
 										   (float)pf[1].X, (float)pf[1].Y + 2);
 									}
 								}
-								else if (RG_INVERSE_ADD[yCount / rgMonth_NEW] == 1) //畫賣在線上方
+								else if (RG_INVERSE_ADD[yCount / NEXT] == 1) //畫賣在線上方
 								{
 									PointF[] pf = new PointF[3];
 									pf[0].X = s + kLineWidth / 2;
-									pf[0].Y = yAvgSlow[yCount / 7];//forYieldH
+									pf[0].Y = yAvgSlow[yCount / NEXT];//forYieldH
 									pf[1].X = s - 10;
-									pf[1].Y = yAvgSlow[yCount / 7] - 20;//forYieldH
+									pf[1].Y = yAvgSlow[yCount / NEXT] - 20;//forYieldH
 									pf[2].X = s + kLineWidth + 10;
-									pf[2].Y = yAvgSlow[yCount / 7] - 20;//forYieldH
+									pf[2].Y = yAvgSlow[yCount / NEXT] - 20;//forYieldH
 									if (pf[2].Y < 0)
 									{
 										pf[2].Y = pf[2].Y + 20;
@@ -879,14 +874,14 @@ namespace stockChartUser
 					if (menuItem27.Checked)
 					{
 						// A label is written only where this bar's month or year differs from the
-						// previous bar's, which needs yCount >= 7 so that a previous bar exists.
-						if (yCount >= rgMonth_NEW)
+						// previous bar's, which needs yCount >= NEXT so that a previous bar exists.
+						if (yCount >= NEXT)
 						{
 							// Dividing by 10000 leaves only the year. The "/" label therefore
 							// shows year and month, for example 105/3.
-							long nowYearMonth = dt[yCount + rgYear] / 10000;//年
-							long nowYearMonthMonth = dt[yCount + rgYear] / 100 % 100;//月
-							long nowYearMonthToComoare = dt[yCount - rgMonth_NEW + rgYear] / 100 % 100;//月
+							long nowYear = currentData[yCount + DATE] / 10000;//年
+							long nowYearMonthMonth = currentData[yCount + DATE] / 100 % 100;//月
+							long nowYearMonthToComoare = currentData[yCount - NEXT + DATE] / 100 % 100;//月
 
 							if (nowYearMonthMonth != nowYearMonthToComoare)
 							{
@@ -894,7 +889,7 @@ namespace stockChartUser
 										(new System.Drawing.Rectangle
 											(0, 0, 10, 10), Color.Aqua,
 										  Color.Aqua, 60);
-								gMonth.DrawString(nowYearMonth.ToString() + "/" +
+								gMonth.DrawString(nowYear.ToString() + "/" +
 												 nowYearMonthMonth.ToString(),
 												 new Font("Arial", 10), br2,
 												 s - 14, 0f);
@@ -903,11 +898,11 @@ namespace stockChartUser
 					}
 					else if (menuItem28.Checked)
 					{
-						if (yCount >= rgMonth_NEW)
+						if (yCount >= NEXT)
 						{
-							long nowYearMonth = dt[yCount + rgYear] / 10000;//年
-							long nowYearMonthMonth = dt[yCount + rgYear] / 100 % 100;//月
-							long nowYearMonthToComoare = dt[yCount - rgMonth_NEW + rgYear] / 100 % 100;//月
+							long nowYear = currentData[yCount + DATE] / 10000;//年
+							long nowYearMonthMonth = currentData[yCount + DATE] / 100 % 100;//月
+							long nowYearMonthToComoare = currentData[yCount - NEXT + DATE] / 100 % 100;//月
 
 							if (nowYearMonthMonth != nowYearMonthToComoare)
 							{
@@ -923,10 +918,10 @@ namespace stockChartUser
 					}
 					else if (menuItem29.Checked)
 					{
-						if (yCount >= rgMonth_NEW)
+						if (yCount >= NEXT)
 						{
-							long nowYearMonthYearOld = dt[yCount - rgMonth_NEW + rgYear] / 10000;//年
-							long nowYearMonthYear = dt[yCount + rgYear] / 10000;//年
+							long nowYearMonthYearOld = currentData[yCount - NEXT + DATE] / 10000;//年
+							long nowYearMonthYear = currentData[yCount + DATE] / 10000;//年
 
 							if (nowYearMonthYearOld != nowYearMonthYear)
 							{
@@ -942,10 +937,10 @@ namespace stockChartUser
 					}
 					else
 					{
-						if (yCount >= rgMonth_NEW)
+						if (yCount >= NEXT)
 						{
-							long nowYearMonthYearMonth = dt[yCount + rgYear] / 10000;//年
-							long nowYearMonthYearMonthOld = dt[yCount - rgMonth_NEW + rgYear] / 10000;//年
+							long nowYearMonthYearMonth = currentData[yCount + DATE] / 10000;//年
+							long nowYearMonthYearMonthOld = currentData[yCount - NEXT + DATE] / 10000;//年
 
 							if (nowYearMonthYearMonth != nowYearMonthYearMonthOld)
 							{
@@ -973,7 +968,7 @@ namespace stockChartUser
 
 					// This steps one bar older in the data and one bar width plus gap to the left
 					// on screen.
-					yCount = yCount - rgMonth_NEW;
+					yCount = yCount - NEXT;
 					s = s - kLineWidth - gapWidth;
 				}
 

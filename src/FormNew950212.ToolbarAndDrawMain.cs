@@ -65,31 +65,29 @@ namespace stockChartUser
 
         /// <summary>
         /// Input is a flat run of records, each dayShift longs long; the range lookups assume a
-        /// stride of 7. Slot 0 is copied unscaled. Slots 1 to dayShift-3 are scaled against the
-        /// price range taken from slot 2 (max) and slot 3 (min). Slot 5 is scaled into heightAmount
-        /// against its own range, and slot 6 against its own range. input.Length must be a multiple
+        /// stride of NEXT. Slot 0 is copied unscaled. Slots 1 to dayShift-3 are scaled against the
+        /// price range taken from slot HIGH (max) and slot LOW (min). Slot AMOUNT is scaled into heightAmount
+        /// against its own range, and slot ENERGY against its own range. input.Length must be a multiple
         /// of dayShift, or the slot writes run past the end.
         /// </summary>
         private int[] pisewiseFunForMixData(long[] input, int height, int heightAmount, int dayShift, int dayBefore)
         {
-            int ampositionShift = 5;
-            int highLowPositionShift = 6;
 
             // These assign the MAX and MIN fields, not locals. setPriceLabel and any later reader
             // of those fields see this range.
-            MAX = getMaxValueFromMixData(input, 2, 7, dayBefore);
+            MAX = getMaxValueFromMixData(input, HIGH, NEXT, dayBefore);
 
-            MIN = getMinValueFromMixData(input, 3, 7, dayBefore);
+            MIN = getMinValueFromMixData(input, LOW, NEXT, dayBefore);
 
             setPriceLabel(MAX, MIN);
 
-            long MAX_HighLow = getMaxValueFromMixData(input, 6, 7, dayBefore);
+            long MAX_HighLow = getMaxValueFromMixData(input, ENERGY, NEXT, dayBefore);
 
-            long MIN_HighLow = getMinValueFromMixData(input, 6, 7, dayBefore);
+            long MIN_HighLow = getMinValueFromMixData(input, ENERGY, NEXT, dayBefore);
 
-            long MAX_amount = getMaxValueFromMixData(input, 5, 7, dayBefore);
+            long MAX_amount = getMaxValueFromMixData(input, AMOUNT, NEXT, dayBefore);
 
-            long MIN_amount = getMinValueFromMixData(input, 5, 7, dayBefore);
+            long MIN_amount = getMinValueFromMixData(input, AMOUNT, NEXT, dayBefore);
 
             int[] output = new int[input.Length];
 
@@ -104,16 +102,16 @@ namespace stockChartUser
                     output[i + j] = (int)(((float)(-input[i + j] + MIN) / ((float)(MAX - MIN)) * height) + height);
                 }
 
-                output[i + ampositionShift] = (int)(((float)(-input[i + ampositionShift] + MIN_amount) / ((float)(MAX_amount - MIN_amount)) * heightAmount) + heightAmount);
+                output[i + AMOUNT] = (int)(((float)(-input[i + AMOUNT] + MIN_amount) / ((float)(MAX_amount - MIN_amount)) * heightAmount) + heightAmount);
 
-                output[i + highLowPositionShift] = (int)(((float)(-input[i + highLowPositionShift] + MIN_HighLow) / ((float)(MAX_HighLow - MIN_HighLow)) * height) + height);                
+                output[i + ENERGY] = (int)(((float)(-input[i + ENERGY] + MIN_HighLow) / ((float)(MAX_HighLow - MIN_HighLow)) * height) + height);                
             }
 
             return output;
         }
 
         /// <summary>
-        /// Only slot 0 and the price slots 1 to dayShift-3 are filled here. Slots 5 and 6 stay 0 in
+        /// Only slot 0 and the price slots 1 to dayShift-3 are filled here. Slots AMOUNT and ENERGY stay 0 in
         /// the output. MAX and MIN are locals, so the fields and the price labels are left as they
         /// were.
         /// </summary>
@@ -142,31 +140,29 @@ namespace stockChartUser
 
         /// <summary>
         /// Like pisewiseFunForMixData, but the price and amount ranges also take dayMove into
-        /// account. The slot 6 range still comes from dayBefore alone.
+        /// account. The slot ENERGY range still comes from dayBefore alone.
         /// </summary>
         private int[] pisewiseFunForMixDataAndDayMove(long[] input, int height, int heightAmount, int dayShift, int dayBefore, int dayMove)
         {
-            int ampositionShift = 5;
-            int highLowPositionShift = 6;
 
-            MAX = getMaxValueFromMixDataAndDayMove(input, 2, 7, dayBefore, dayMove);
+            MAX = getMaxValueFromMixDataAndDayMove(input, HIGH, NEXT, dayBefore, dayMove);
 
-            MIN = getMinValueFromMixDataAndDayMove(input, 3, 7, dayBefore, dayMove);
+            MIN = getMinValueFromMixDataAndDayMove(input, LOW, NEXT, dayBefore, dayMove);
 
-            // The high/low fields take the price range, not the slot 6 range computed below.
+            // The high/low fields take the price range, not the slot ENERGY range computed below.
             MAX_HIGH_LOW = MAX;
 
             MIN_HIGH_LOW = MIN;
 
             setPriceLabel(MAX, MIN);
 
-            long MAX_HighLow = getMaxValueFromMixData(input, 6, 7, dayBefore);
+            long MAX_HighLow = getMaxValueFromMixData(input, ENERGY, NEXT, dayBefore);
 
-            long MIN_HighLow = getMinValueFromMixData(input, 6, 7, dayBefore);
+            long MIN_HighLow = getMinValueFromMixData(input, ENERGY, NEXT, dayBefore);
             
-            long MAX_amount = getMaxValueFromMixDataAndDayMove(input, 5, 7, dayBefore, dayMove);
+            long MAX_amount = getMaxValueFromMixDataAndDayMove(input, AMOUNT, NEXT, dayBefore, dayMove);
 
-            long MIN_amount = getMinValueFromMixDataAndDayMove(input, 5, 7, dayBefore, dayMove);
+            long MIN_amount = getMinValueFromMixDataAndDayMove(input, AMOUNT, NEXT, dayBefore, dayMove);
             int[] output = new int[input.Length];
 
             for (int i = 0; i < input.Length; i = i + dayShift)
@@ -178,9 +174,9 @@ namespace stockChartUser
                     output[i + j] = (int)(((float)(-input[i + j] + MIN) / ((float)(MAX - MIN)) * height) + height);
                 }
 
-                output[i + ampositionShift] = (int)(((float)(-input[i + ampositionShift] + MIN_amount) / ((float)(MAX_amount - MIN_amount)) * heightAmount) + heightAmount);
+                output[i + AMOUNT] = (int)(((float)(-input[i + AMOUNT] + MIN_amount) / ((float)(MAX_amount - MIN_amount)) * heightAmount) + heightAmount);
 
-                output[i + highLowPositionShift] = (int)(((float)(-input[i + highLowPositionShift] + MIN_HighLow) / ((float)(MAX_HighLow - MIN_HighLow)) * height) + height);
+                output[i + ENERGY] = (int)(((float)(-input[i + ENERGY] + MIN_HighLow) / ((float)(MAX_HighLow - MIN_HighLow)) * height) + height);
             }
 
             return output;
@@ -354,19 +350,19 @@ namespace stockChartUser
 
             if (menuItem70.Checked == true)
             {
-                DAYSHIFT = currentData.Length / (6 + 1) - 16;
+                DAYSHIFT = currentData.Length / NEXT - 16;
             }
             else if (menuItem72.Checked == true)
             {
-                DAYSHIFT = currentData.Length / (6 + 1) - 16;
+                DAYSHIFT = currentData.Length / NEXT - 16;
             }
             else if (menuItem74.Checked == true)
             {
-                DAYSHIFT = currentData.Length / (6 + 1) - 16;
+                DAYSHIFT = currentData.Length / NEXT - 16;
             }
             else if (menuItem75.Checked == true)
             {
-                DAYSHIFT = currentData.Length / (6 + 1) - 16;
+                DAYSHIFT = currentData.Length / NEXT - 16;
             }
             else
             {
@@ -663,9 +659,9 @@ namespace stockChartUser
                 menuItem27.PerformClick();
             }
 
-            int finalDAYSHIFT = DAYSHIFT;
+            int oldDAYSHIFT = DAYSHIFT;
 
-            bool re = false;
+            bool found = false;
 
             try
             {
@@ -680,27 +676,27 @@ namespace stockChartUser
                 {
                     if (currentData[index].ToString().Equals(wantDate))
                     {
-                        re = true;
+                        found = true;
                         break;
                     }
                     index = index - NEXT;
                     DAYSHIFT++;
                 }
 
-                if (re)
+                if (found)
                 {
                     setSize();
                 }
                 else
                 {
-                    DAYSHIFT = finalDAYSHIFT;
+                    DAYSHIFT = oldDAYSHIFT;
                     // The message tells the user the date was not found.
                     System.Windows.Forms.MessageBox.Show("查無此日期！");
                 }
             }
             catch (Exception)
             {
-                DAYSHIFT = finalDAYSHIFT;
+                DAYSHIFT = oldDAYSHIFT;
                 System.Windows.Forms.MessageBox.Show("查無此日期！");
             }
         }
@@ -833,12 +829,10 @@ namespace stockChartUser
                 drawXgapBMP(backImg_redAndGreenKline, Color.DarkGray);
 
 
-                Graphics a = gAmount;
-                a.Clear(Color.Black);
-                a.DrawRectangle(new Pen(Color.DarkGray), 0, 0, panel4.Width - 1, panel4.Height - 1);
+                gAmount.Clear(Color.Black);
+                gAmount.DrawRectangle(new Pen(Color.DarkGray), 0, 0, panel4.Width - 1, panel4.Height - 1);
 
-                Graphics s = gMonth;
-                s.Clear(Color.Black);
+                gMonth.Clear(Color.Black);
 
                 panel4.BackgroundImage = backImgAmount;
                 panel6.BackgroundImage = backImgMonth;
