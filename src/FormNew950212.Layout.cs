@@ -16,9 +16,9 @@ namespace stockChartUser
             #region Catch
             try
             {
-                // Takes the value that lies DAYSHIFT*7 entries before the end of the flat data. If
+                // Takes the value that lies DAYSHIFT*NEXT entries before the end of the flat data. If
                 // that index is out of range, the empty catch leaves the previous value in place.
-                currentData_NOW_DATE_FOR_SAME_TIME = this.currentData[this.currentData.Length - FormNew950212.DAYSHIFT * 7];
+                currentData_NOW_DATE_FOR_SAME_TIME = this.currentData[this.currentData.Length - FormNew950212.DAYSHIFT * NEXT];
             }
             catch (System.Exception exp)
             { }
@@ -148,8 +148,8 @@ namespace stockChartUser
                         // The height is split into 2 + AMOUNT_IF_SHOW equal parts, and panel7 sits
                         // below panel1 with a 10-pixel gap. For example, a height of 600 with
                         // AMOUNT_IF_SHOW at 1 gives 200 each.
-                        panel1.SetBounds(20 + (int)(tempScreenWidth * discuzWindowSIZE), toolBar1.Height + this.label9.Height + 9, (int)((tempScreenWidth) * (1 - discuzWindowSIZE)), (int)((tempScreenHeight / (2 + AMOUNT_IF_SHOW))));
-                        panel7.SetBounds(20 + (int)(tempScreenWidth * discuzWindowSIZE), toolBar1.Height + this.label9.Height + 9 + (int)((tempScreenHeight / (2 + AMOUNT_IF_SHOW))) + 10, (int)((tempScreenWidth) * (1 - discuzWindowSIZE)), (int)((tempScreenHeight / (2 + AMOUNT_IF_SHOW))));
+                        panel1.SetBounds(20 + (int)(tempScreenWidth * discuzWindowSIZE), toolBar1.Height + this.label9.Height + 9, (int)((tempScreenWidth) * (1 - discuzWindowSIZE)), (tempScreenHeight / (2 + AMOUNT_IF_SHOW)));
+                        panel7.SetBounds(20 + (int)(tempScreenWidth * discuzWindowSIZE), toolBar1.Height + this.label9.Height + 9 + (tempScreenHeight / (2 + AMOUNT_IF_SHOW)) + 10, (int)((tempScreenWidth) * (1 - discuzWindowSIZE)), (tempScreenHeight / (2 + AMOUNT_IF_SHOW)));
                         if (this.menuItem154.Checked)
                         {
                             this.panel4.Visible = true;
@@ -166,9 +166,9 @@ namespace stockChartUser
                         tempScreenHeight = this.Height - statusBar1.Height - 145;
                         // Three stacked panels, each taking 1/(3 + AMOUNT_IF_SHOW) of the height.
                         // The gaps are 5 pixels before panel7 and 10 pixels before panel8.
-                        panel1.SetBounds(20 + (int)(tempScreenWidth * discuzWindowSIZE), toolBar1.Height + this.label9.Height + 9, (int)((tempScreenWidth) * (1 - discuzWindowSIZE)), (int)((tempScreenHeight / (3 + AMOUNT_IF_SHOW))));
-                        panel7.SetBounds(20 + (int)(tempScreenWidth * discuzWindowSIZE), toolBar1.Height + this.label9.Height + 9 + (int)((tempScreenHeight / (3 + AMOUNT_IF_SHOW))) + 5, (int)((tempScreenWidth) * (1 - discuzWindowSIZE)), (int)((tempScreenHeight / (3 + AMOUNT_IF_SHOW))));
-                        panel8.SetBounds(20 + (int)(tempScreenWidth * discuzWindowSIZE), toolBar1.Height + this.label9.Height + 9 + (int)((tempScreenHeight / (3 + AMOUNT_IF_SHOW))) + (int)((tempScreenHeight / (3 + AMOUNT_IF_SHOW))) + 10, (int)((tempScreenWidth) * (1 - discuzWindowSIZE)), (int)((tempScreenHeight / (3 + AMOUNT_IF_SHOW))));
+                        panel1.SetBounds(20 + (int)(tempScreenWidth * discuzWindowSIZE), toolBar1.Height + this.label9.Height + 9, (int)((tempScreenWidth) * (1 - discuzWindowSIZE)), (tempScreenHeight / (3 + AMOUNT_IF_SHOW)));
+                        panel7.SetBounds(20 + (int)(tempScreenWidth * discuzWindowSIZE), toolBar1.Height + this.label9.Height + 9 + (tempScreenHeight / (3 + AMOUNT_IF_SHOW)) + 5, (int)((tempScreenWidth) * (1 - discuzWindowSIZE)), (tempScreenHeight / (3 + AMOUNT_IF_SHOW)));
+                        panel8.SetBounds(20 + (int)(tempScreenWidth * discuzWindowSIZE), toolBar1.Height + this.label9.Height + 9 + (tempScreenHeight / (3 + AMOUNT_IF_SHOW)) + (tempScreenHeight / (3 + AMOUNT_IF_SHOW)) + 10, (int)((tempScreenWidth) * (1 - discuzWindowSIZE)), (tempScreenHeight / (3 + AMOUNT_IF_SHOW)));
                         this.panel8.Visible = true;
                         this.panel7.Visible = true;
                         if (this.menuItem154.Checked)
@@ -407,7 +407,7 @@ namespace stockChartUser
                     Graphics gmacd_b1 = Graphics.FromImage(macd_b1);
                     Graphics gmacd_s1 = Graphics.FromImage(macd_s1);
                     Point[] ppoints = new Point[3];
-                    ppoints[0].X = ((int)(macd_b1.Width / 2));
+                    ppoints[0].X = (macd_b1.Width / 2);
                     ppoints[0].Y = 0;
                     ppoints[1].X = 0;
                     ppoints[1].Y = macd_b1.Height - 1;
@@ -424,7 +424,7 @@ namespace stockChartUser
                     ppoints[0].Y = 0;
                     ppoints[1].X = macd_s1.Width - 1;
                     ppoints[1].Y = 0;
-                    ppoints[2].X = ((int)(macd_s1.Width / 2));
+                    ppoints[2].X = (macd_s1.Width / 2);
                     ppoints[2].Y = macd_s1.Height - 1;
                     b2 = new System.Drawing.Drawing2D.LinearGradientBrush(ppoints[0], ppoints[1], Color.White, Color.White);
                     gmacd_s1.FillPolygon(b2, ppoints);
@@ -716,8 +716,8 @@ namespace stockChartUser
                 int yLength = this.y.Length;
                 currentdata_HIGH_FOR_RED_GREEN_LINE = new long[currentData.Length / NEXT];
                 currentdata_LOW_FOR_RED_GREEN_LINE = new long[currentData.Length / NEXT];
-                long index = currentData[LOW];
-                long index2 = currentData[HIGH];
+                long runLow = currentData[LOW];
+                long runHigh = currentData[HIGH];
                 int y2_up_or_down = 1;
                 for (int i = 0; i < currentdata_HIGH_FOR_RED_GREEN_LINE.Length; i++)
                 {
@@ -728,27 +728,27 @@ namespace stockChartUser
                         if (y2_up_or_down == 1)//向下趋势
                         {
 
-                            if (currentData[i * NEXT + LOW] < index)
+                            if (currentData[i * NEXT + LOW] < runLow)
                             {
-                                index = currentData[i * NEXT + LOW];
-                                currentdata_LOW_FOR_RED_GREEN_LINE[i] = index;
+                                runLow = currentData[i * NEXT + LOW];
+                                currentdata_LOW_FOR_RED_GREEN_LINE[i] = runLow;
                             }
                             else
                             {
-                                currentdata_LOW_FOR_RED_GREEN_LINE[i] = index;
+                                currentdata_LOW_FOR_RED_GREEN_LINE[i] = runLow;
                             }
                         }
                         else if (y2_up_or_down == 2)
                         {
                             y2_up_or_down = 1;
-                            index = currentData[i * NEXT + LOW];
-                            currentdata_LOW_FOR_RED_GREEN_LINE[i] = index;
+                            runLow = currentData[i * NEXT + LOW];
+                            currentdata_LOW_FOR_RED_GREEN_LINE[i] = runLow;
 
                         }
                     }
                     else
                     {
-                        currentdata_LOW_FOR_RED_GREEN_LINE[i] = index;
+                        currentdata_LOW_FOR_RED_GREEN_LINE[i] = runLow;
                         y2_up_or_down = 2;
                     }
                 }
@@ -760,26 +760,26 @@ namespace stockChartUser
                     {
                         if (y2_up_or_down == 2)//向上趋势
                         {
-                            if (currentData[i * NEXT + HIGH] > index2)
+                            if (currentData[i * NEXT + HIGH] > runHigh)
                             {
-                                index2 = currentData[i * NEXT + HIGH];
-                                currentdata_HIGH_FOR_RED_GREEN_LINE[i] = index2;
+                                runHigh = currentData[i * NEXT + HIGH];
+                                currentdata_HIGH_FOR_RED_GREEN_LINE[i] = runHigh;
                             }
                             else
                             {
-                                currentdata_HIGH_FOR_RED_GREEN_LINE[i] = index2;
+                                currentdata_HIGH_FOR_RED_GREEN_LINE[i] = runHigh;
                             }
                         }
                         else if (y2_up_or_down == 1)
                         {
                             y2_up_or_down = 2;
-                            index2 = currentData[i * NEXT + HIGH];
-                            currentdata_HIGH_FOR_RED_GREEN_LINE[i] = index2;
+                            runHigh = currentData[i * NEXT + HIGH];
+                            currentdata_HIGH_FOR_RED_GREEN_LINE[i] = runHigh;
                         }
                     }
                     else
                     {
-                        currentdata_HIGH_FOR_RED_GREEN_LINE[i] = index2;
+                        currentdata_HIGH_FOR_RED_GREEN_LINE[i] = runHigh;
                         y2_up_or_down = 1;
                     }
                 }

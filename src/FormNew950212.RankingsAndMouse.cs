@@ -730,9 +730,9 @@ namespace stockChartUser
                     // For example, with panelWidth 800, click x 790 and kLineWidth + gapWidth =
                     // 10: (800 - 790) / 10 * 10 = 10, so x = 800 - 10 - 5 = 785.
                     int THE_X_IN_PANAL1_RIGHT = panelWidth - (panelWidth - mouseClilck_X) / (kLineWidth + gapWidth) * (kLineWidth + gapWidth) - (kLineWidth + gapWidth) / 2;
-                    // it is the 1-based candle number from the right, after SHIFT_LEFT_GAP. It is
+                    // candleFromRight is the 1-based candle from the right, after SHIFT_LEFT_GAP. It is
                     // used to index currentData in steps of NEXT per candle, offset by DAYSHIFT.
-                    int it = (panel1.Width - THE_X_IN_PANAL1_RIGHT - SHIFT_LEFT_GAP) / (kLineWidth + gapWidth) + 1;
+                    int candleFromRight = (panel1.Width - THE_X_IN_PANAL1_RIGHT - SHIFT_LEFT_GAP) / (kLineWidth + gapWidth) + 1;
                     if (MODE.Equals("INIT"))
                     {
                         this.label196.Text = this.label13.Text;
@@ -740,21 +740,21 @@ namespace stockChartUser
                     }
                     else
                     {
-                        int COUNT_HIGH = currentData.Length - it * NEXT - DAYSHIFT * NEXT + HIGH;
-                        int COUNT_LOW = currentData.Length - it * NEXT - DAYSHIFT * NEXT + LOW;
+                        int COUNT_HIGH = currentData.Length - candleFromRight * NEXT - DAYSHIFT * NEXT + HIGH;
+                        int COUNT_LOW = currentData.Length - candleFromRight * NEXT - DAYSHIFT * NEXT + LOW;
 
                         // The midpoint between the candle's high and low on screen decides which
                         // price the click sets. A click exactly on the midpoint changes neither
                         // label.
-                        int mouseClick_Y = (int)((y[COUNT_HIGH] + y[COUNT_LOW]) * 0.5);
+                        int candleMid_Y = (int)((y[COUNT_HIGH] + y[COUNT_LOW]) * 0.5);
 
-                        bool IF_CLICK_ABOVE = mouseClilck_Y < mouseClick_Y;
+                        bool IF_CLICK_ABOVE = mouseClilck_Y < candleMid_Y;
 
                         if (IF_CLICK_ABOVE)
-                            label196.Text = setPriceString_for_3_price(currentData[currentData.Length - it * NEXT - DAYSHIFT * NEXT + HIGH].ToString());
+                            label196.Text = setPriceString_for_3_price(currentData[currentData.Length - candleFromRight * NEXT - DAYSHIFT * NEXT + HIGH].ToString());
                         else
-                            if (mouseClilck_Y > mouseClick_Y)
-                                label197.Text=setPriceString_for_3_price(currentData[currentData.Length - it * NEXT - DAYSHIFT * NEXT + LOW].ToString());
+                            if (mouseClilck_Y > candleMid_Y)
+                                label197.Text=setPriceString_for_3_price(currentData[currentData.Length - candleFromRight * NEXT - DAYSHIFT * NEXT + LOW].ToString());
                     }
 
 
@@ -915,17 +915,17 @@ namespace stockChartUser
                     {
 
                         // The products such as x1 * y2 are computed in int before the float cast.
-                        int temp05 = (int)((float)(x1 * y2 - x2 * y1) / (float)(x1 - x2));
-                        int temp06 = (int)((float)(x2 * y1 - x1 * y2) / (float)(y1 - y2));
-                        g.DrawLine(System.Drawing.Pens.Yellow, 0, temp05, temp06, 0);
+                        int yAtLeft = (int)((float)(x1 * y2 - x2 * y1) / (float)(x1 - x2));
+                        int xAtEdge = (int)((float)(x2 * y1 - x1 * y2) / (float)(y1 - y2));
+                        g.DrawLine(System.Drawing.Pens.Yellow, 0, yAtLeft, xAtEdge, 0);
                     }
                     else//像 負的斜率 ＼
                     {
 
-                        int temp05 = (int)((float)(x1 * y2 - x2 * y1) / (float)(x1 - x2));
+                        int yAtLeft = (int)((float)(x1 * y2 - x2 * y1) / (float)(x1 - x2));
                         // x at y = Height comes from x1 + (Height - y1) * (x2 - x1) / (y2 - y1).
-                        int temp06 = (int)((float)((this.panel1.Height - y1) * (x2 - x1)) / (float)(y2 - y1)) + x1;
-                        g.DrawLine(System.Drawing.Pens.Yellow, 0, temp05, temp06, this.panel1.Height);
+                        int xAtEdge = (int)((float)((this.panel1.Height - y1) * (x2 - x1)) / (float)(y2 - y1)) + x1;
+                        g.DrawLine(System.Drawing.Pens.Yellow, 0, yAtLeft, xAtEdge, this.panel1.Height);
                     }
 
                 }
@@ -952,8 +952,8 @@ namespace stockChartUser
             try
             {
                 savedMouseLineQueue = (Queue)mouseLineQueue_panel1.Clone();
-                Bitmap temppp = (Bitmap)((Bitmap)this.panel1.BackgroundImage).Clone();
-                Graphics g = Graphics.FromImage(temppp);
+                Bitmap backgroundCopy = (Bitmap)((Bitmap)this.panel1.BackgroundImage).Clone();
+                Graphics g = Graphics.FromImage(backgroundCopy);
                 int x1 = 0, y1 = 0, x2 = 0, y2 = 0;
                 while (mouseLineQueue_panel1.Count > 0)
                 {
@@ -984,22 +984,22 @@ namespace stockChartUser
                     else if (m2 < 0)//像　　正的斜率/
                     {
 
-                        int temp05 = (int)((float)(x1 * y2 - x2 * y1) / (float)(x1 - x2));
-                        int temp06 = (int)((float)(x2 * y1 - x1 * y2) / (float)(y1 - y2));
-                        g.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Yellow, 1.0f), 0, temp05, temp06, 0);
+                        int yAtLeft = (int)((float)(x1 * y2 - x2 * y1) / (float)(x1 - x2));
+                        int xAtEdge = (int)((float)(x2 * y1 - x1 * y2) / (float)(y1 - y2));
+                        g.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Yellow, 1.0f), 0, yAtLeft, xAtEdge, 0);
                     }
                     else//像 負的斜率 ＼
                     {
 
-                        int temp05 = (int)((float)(x1 * y2 - x2 * y1) / (float)(x1 - x2));
-                        int temp06 = (int)((float)((this.panel1.Height - y1) * (x2 - x1)) / (float)(y2 - y1)) + x1;
-                        g.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Yellow, 1.0f), 0, temp05, temp06, this.panel1.Height);
+                        int yAtLeft = (int)((float)(x1 * y2 - x2 * y1) / (float)(x1 - x2));
+                        int xAtEdge = (int)((float)((this.panel1.Height - y1) * (x2 - x1)) / (float)(y2 - y1)) + x1;
+                        g.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Yellow, 1.0f), 0, yAtLeft, xAtEdge, this.panel1.Height);
                     }
 
                 }
                 //加回來
                 g.Dispose();
-                this.panel1.BackgroundImage = temppp;
+                this.panel1.BackgroundImage = backgroundCopy;
                 // The points are restored from the clone taken before the queue was drained.
                 this.mouseLineQueue_panel1 = (Queue)savedMouseLineQueue.Clone();
             }
@@ -1021,8 +1021,8 @@ namespace stockChartUser
             try
             {
                 savedMouseLineQueue = (Queue)mouseLineQueue_panel7.Clone();
-                Bitmap temppp = (Bitmap)((Bitmap)this.panel7.BackgroundImage).Clone();
-                Graphics g = Graphics.FromImage(temppp);
+                Bitmap backgroundCopy = (Bitmap)((Bitmap)this.panel7.BackgroundImage).Clone();
+                Graphics g = Graphics.FromImage(backgroundCopy);
                 int x1 = 0, y1 = 0, x2 = 0, y2 = 0;
                 while (mouseLineQueue_panel7.Count > 0)
                 {
@@ -1053,22 +1053,22 @@ namespace stockChartUser
                     else if (m2 < 0)//像　　正的斜率/
                     {
 
-                        int temp05 = (int)((float)(x1 * y2 - x2 * y1) / (float)(x1 - x2));
-                        int temp06 = (int)((float)(x2 * y1 - x1 * y2) / (float)(y1 - y2));
-                        g.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Yellow, 1.0f), 0, temp05, temp06, 0);
+                        int yAtLeft = (int)((float)(x1 * y2 - x2 * y1) / (float)(x1 - x2));
+                        int xAtEdge = (int)((float)(x2 * y1 - x1 * y2) / (float)(y1 - y2));
+                        g.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Yellow, 1.0f), 0, yAtLeft, xAtEdge, 0);
                     }
                     else//像 負的斜率 ＼
                     {
 
-                        int temp05 = (int)((float)(x1 * y2 - x2 * y1) / (float)(x1 - x2));
-                        int temp06 = (int)((float)((this.panel7.Height - y1) * (x2 - x1)) / (float)(y2 - y1)) + x1;
-                        g.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Yellow, 1.0f), 0, temp05, temp06, this.panel7.Height);
+                        int yAtLeft = (int)((float)(x1 * y2 - x2 * y1) / (float)(x1 - x2));
+                        int xAtEdge = (int)((float)((this.panel7.Height - y1) * (x2 - x1)) / (float)(y2 - y1)) + x1;
+                        g.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Yellow, 1.0f), 0, yAtLeft, xAtEdge, this.panel7.Height);
                     }
 
                 }
                 //加回來
                 g.Dispose();
-                this.panel7.BackgroundImage = temppp;
+                this.panel7.BackgroundImage = backgroundCopy;
                 this.mouseLineQueue_panel7 = (Queue)savedMouseLineQueue.Clone();
             }
             catch (Exception ee)

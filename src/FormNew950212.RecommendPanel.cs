@@ -32,13 +32,13 @@ namespace stockChartUser
 
             // currentData and y hold NEXT longs per bar, so yCount is the flat start index of the
             // bar DAYSHIFT bars before the last one, and yCount / NEXT is that bar's index into
-            // the average arrays. For example, y.Length 1000, NEXT 10 and DAYSHIFT 2 give 1000 -
-            // 10 - 20 = 970, which is bar 97.
+            // the average arrays. For example, y.Length 700, NEXT 7 and DAYSHIFT 2 give 700 -
+            // 7 - 14 = 679, which is bar 97.
             yCount = y.Length - NEXT - DAYSHIFT * NEXT;
 
             // Holds the signed percent gain since the signal bar, positive when the move favours
             // the current signal. Only the star rating and label82's colour read it.
-            double zzz = 0;
+            double gainPercent = 0;
 
             try
             {
@@ -62,7 +62,7 @@ namespace stockChartUser
                         // label79 compares the current close with the close at the signal bar,
                         // independent of the branch. A close equal to the signal close counts as
                         // red.
-                        if (currentData[yCount + (int)CLOSE] >= currentData[buyOrSellIndex * NEXT + (int)CLOSE])
+                        if (currentData[yCount + CLOSE] >= currentData[buyOrSellIndex * NEXT + CLOSE])
                             label79.ForeColor = Color.Red;
                         else
                             label79.ForeColor = Color.Green;
@@ -83,7 +83,7 @@ namespace stockChartUser
                         // Points gained from the signal close to the current close, for a long
                         // position. The sell branch negates it so that a positive value always
                         // means a favourable move.
-                        long d = currentData[(yCount + (int)CLOSE)] - currentData[(buyOrSellIndex * NEXT + (int)CLOSE)]; ;
+                        long d = currentData[(yCount + CLOSE)] - currentData[(buyOrSellIndex * NEXT + CLOSE)]; ;
                         // The sign picks only the colour. Both arms format d the same way.
                         if (d >= 0)
                         {
@@ -99,8 +99,8 @@ namespace stockChartUser
                         // signal close of zero does not throw in double division. It yields
                         // Infinity, which rates eight stars, or NaN, which matches no star range
                         // and leaves label80 unchanged.
-                        zzz = ((double)(currentData[yCount + (int)CLOSE] - currentData[buyOrSellIndex * NEXT + (int)CLOSE]) /
-                                              (double)currentData[buyOrSellIndex * NEXT + (int)CLOSE] * 100);
+                        gainPercent = ((double)(currentData[yCount + CLOSE] - currentData[buyOrSellIndex * NEXT + CLOSE]) /
+                                              (double)currentData[buyOrSellIndex * NEXT + CLOSE] * 100);
                         // For these symbols, and for any symbol in MIN1_DATA mode, label82 is
                         // scaled by the fixed factors below instead of the price ratio. The sell
                         // branch uses the same test and factors.
@@ -108,23 +108,23 @@ namespace stockChartUser
                         {
                             // Integer difference times 200.0 forces double arithmetic, so no long
                             // overflow or truncation happens before the division.
-                            double eeee = (currentData[yCount + (int)CLOSE] - currentData[buyOrSellIndex * NEXT + (int)CLOSE]) * 200.0 / 110000.0;
+                            double futuresPercent = (currentData[yCount + CLOSE] - currentData[buyOrSellIndex * NEXT + CLOSE]) * 200.0 / 110000.0;
                             // The cast to int truncates toward zero to one decimal place. For
                             // example, 3.47 shows as 3.4 and -3.47 shows as -3.4.
-                            label82.Text = ((int)(eeee * 10) / 10.0).ToString() + " %";
+                            label82.Text = ((int)(futuresPercent * 10) / 10.0).ToString() + " %";
                         }
                         else if (currentStockNo.Equals("WTEc1"))
                         {
                             // The step divisor, 0.05 here and 0.2 in the next case, is applied
                             // before the same 200.0 scaling. Only the constants differ between
                             // these cases.
-                            double eeee = (currentData[yCount + (int)CLOSE] - currentData[buyOrSellIndex * NEXT + (int)CLOSE]) / 0.05 * 200.0 / 92000.0;
-                            label82.Text = ((int)(eeee * 10) / 10.0).ToString() + " %";
+                            double futuresPercent = (currentData[yCount + CLOSE] - currentData[buyOrSellIndex * NEXT + CLOSE]) / 0.05 * 200.0 / 92000.0;
+                            label82.Text = ((int)(futuresPercent * 10) / 10.0).ToString() + " %";
                         }
                         else if (currentStockNo.Equals("WTFc1"))
                         {
-                            double eeee = (currentData[yCount + (int)CLOSE] - currentData[buyOrSellIndex * NEXT + (int)CLOSE]) / 0.2 * 200.0 / 95000.0;
-                            label82.Text = ((int)(eeee * 10) / 10.0).ToString() + " %";
+                            double futuresPercent = (currentData[yCount + CLOSE] - currentData[buyOrSellIndex * NEXT + CLOSE]) / 0.2 * 200.0 / 95000.0;
+                            label82.Text = ((int)(futuresPercent * 10) / 10.0).ToString() + " %";
                         }
                         else
                         {
@@ -132,8 +132,8 @@ namespace stockChartUser
                             // truncated decimal of percent. For example, 0.12345 becomes 123,
                             // which shows as 12.3 %. A zero signal close makes the int cast of
                             // Infinity or NaN produce an unspecified value, not an exception.
-                            label82.Text = ((int)((double)(currentData[yCount + (int)CLOSE] - currentData[buyOrSellIndex * NEXT + (int)CLOSE]) /
-                                (double)currentData[buyOrSellIndex * NEXT + (int)CLOSE] * 1000) / 10.0).ToString() + " %";
+                            label82.Text = ((int)((double)(currentData[yCount + CLOSE] - currentData[buyOrSellIndex * NEXT + CLOSE]) /
+                                (double)currentData[buyOrSellIndex * NEXT + CLOSE] * 1000) / 10.0).ToString() + " %";
                         }
                     }
                     else
@@ -151,7 +151,7 @@ namespace stockChartUser
                         label80.ForeColor = Color.Green;
                         // Same test as the other branch. A higher close is red even when the
                         // signal is a sell.
-                        if (currentData[yCount + (int)CLOSE] >= currentData[buyOrSellIndex * NEXT + (int)CLOSE])
+                        if (currentData[yCount + CLOSE] >= currentData[buyOrSellIndex * NEXT + CLOSE])
                             label79.ForeColor = Color.Red;
                         else
                             label79.ForeColor = Color.Green;
@@ -167,7 +167,7 @@ namespace stockChartUser
                             currentDataNDayAvgSlow[(yCount) / NEXT] / 100 + currentDataNDayAvgFast[(yCount) / NEXT] / 100).ToString());
                         // Negated difference, so a fall in price since a sell signal shows as a
                         // positive, red gain.
-                        long d = -currentData[yCount + (int)CLOSE] + currentData[buyOrSellIndex * NEXT + (int)CLOSE];
+                        long d = -currentData[yCount + CLOSE] + currentData[buyOrSellIndex * NEXT + CLOSE];
                         if (d >= 0)
                         {
                             label81.ForeColor = Color.Red;
@@ -178,66 +178,64 @@ namespace stockChartUser
                             label81.ForeColor = Color.Green;
                             label81.Text = setPriceString(d.ToString());
                         }
-                        // Negated like d, so zzz measures the short gain and a falling price
+                        // Negated like d, so gainPercent measures the short gain and a falling price
                         // raises the star rating.
-                        zzz = ((double)(-currentData[yCount + (int)CLOSE] + currentData[buyOrSellIndex * NEXT + (int)CLOSE]) /
-                                              (double)currentData[buyOrSellIndex * NEXT + (int)CLOSE] * 100);
+                        gainPercent = ((double)(-currentData[yCount + CLOSE] + currentData[buyOrSellIndex * NEXT + CLOSE]) /
+                                              (double)currentData[buyOrSellIndex * NEXT + CLOSE] * 100);
                         // As in the buy branch, MIN1_DATA also selects this case, with the same
                         // divisor.
                         if (currentStockNo.Equals("WTXc1") || MIN1_DATA)
                         {
-                            double eeee = (-currentData[yCount + (int)CLOSE] + currentData[buyOrSellIndex * NEXT + (int)CLOSE]) * 200.0 / 110000.0;
-                            label82.Text = ((int)(eeee * 10) / 10.0).ToString() + " %";
+                            double futuresPercent = (-currentData[yCount + CLOSE] + currentData[buyOrSellIndex * NEXT + CLOSE]) * 200.0 / 110000.0;
+                            label82.Text = ((int)(futuresPercent * 10) / 10.0).ToString() + " %";
                         }
                         else if (currentStockNo.Equals("WTEc1"))
                         {
-                            double eeee = (-currentData[yCount + (int)CLOSE] + currentData[buyOrSellIndex * NEXT + (int)CLOSE]) / 0.05 * 200.0 / 92000.0;
-                            label82.Text = ((int)(eeee * 10) / 10.0).ToString() + " %";
+                            double futuresPercent = (-currentData[yCount + CLOSE] + currentData[buyOrSellIndex * NEXT + CLOSE]) / 0.05 * 200.0 / 92000.0;
+                            label82.Text = ((int)(futuresPercent * 10) / 10.0).ToString() + " %";
                         }
                         else if (currentStockNo.Equals("WTFc1"))
                         {
-                            double eeee = (-currentData[yCount + (int)CLOSE] + currentData[buyOrSellIndex * NEXT + (int)CLOSE]) / 0.2 * 200.0 / 95000.0;
-                            label82.Text = ((int)(eeee * 10) / 10.0).ToString() + " %";
+                            double futuresPercent = (-currentData[yCount + CLOSE] + currentData[buyOrSellIndex * NEXT + CLOSE]) / 0.2 * 200.0 / 95000.0;
+                            label82.Text = ((int)(futuresPercent * 10) / 10.0).ToString() + " %";
                         }
                         else
                         {
-                            label82.Text = ((int)((double)(-currentData[yCount + (int)CLOSE] + currentData[buyOrSellIndex * NEXT + (int)CLOSE]) /
-                                (double)currentData[buyOrSellIndex * NEXT + (int)CLOSE] * 1000) / 10.0).ToString() + " %";
+                            label82.Text = ((int)((double)(-currentData[yCount + CLOSE] + currentData[buyOrSellIndex * NEXT + CLOSE]) /
+                                (double)currentData[buyOrSellIndex * NEXT + CLOSE] * 1000) / 10.0).ToString() + " %";
                         }
                     }
 
                     // Shows the first field of the signal bar's record as a raw number, without
                     // setPriceString formatting.
-                    string s3 = null;
-                    s3 = currentData[buyOrSellIndex * NEXT].ToString();
-                    label78.Text = s3;
+                    label78.Text = currentData[buyOrSellIndex * NEXT].ToString();
                     // The signal bar close and the current close are written here, after both
                     // branches have set their colours.
-                    label39.Text = setPriceString(currentData[buyOrSellIndex * NEXT + (int)CLOSE].ToString());
-                    label79.Text = setPriceString(currentData[yCount + (int)CLOSE].ToString());
+                    label39.Text = setPriceString(currentData[buyOrSellIndex * NEXT + CLOSE].ToString());
+                    label79.Text = setPriceString(currentData[yCount + CLOSE].ToString());
 
                     // Star bands by percent gain are: up to 0 is one star, above 0 to 10 is two,
                     // above 10 to 30 is three, and each further 20-point band adds one star. Above
                     // 110 is eight stars. Each upper bound belongs to the lower band, so exactly
                     // 10 is two stars.
-                    if (zzz <= 0)
+                    if (gainPercent <= 0)
                         label80.Text = "*";
-                    else if (zzz > 0 && zzz <= 10)
+                    else if (gainPercent > 0 && gainPercent <= 10)
                         label80.Text = "**";
-                    else if (zzz > 10 && zzz <= 30)
+                    else if (gainPercent > 10 && gainPercent <= 30)
                         label80.Text = "***";
-                    else if (zzz > 30 && zzz <= 50)
+                    else if (gainPercent > 30 && gainPercent <= 50)
                         label80.Text = "****";
-                    else if (zzz > 50 && zzz <= 70)
+                    else if (gainPercent > 50 && gainPercent <= 70)
                         label80.Text = "*****";
-                    else if (zzz > 70 && zzz <= 90)
+                    else if (gainPercent > 70 && gainPercent <= 90)
                         label80.Text = "******";
-                    else if (zzz > 90 && zzz <= 110)
+                    else if (gainPercent > 90 && gainPercent <= 110)
                         label80.Text = "*******";
-                    else if (zzz > 110)
+                    else if (gainPercent > 110)
                         label80.Text = "********";
                     // Zero counts as red here, although a zero gain gets only one star above.
-                    if (zzz >= 0)
+                    if (gainPercent >= 0)
                         label82.ForeColor = Color.Red;
                     else
                         label82.ForeColor = Color.Green;
@@ -267,15 +265,15 @@ namespace stockChartUser
                         currentData2 = new long[(sourceTemp1.Length / 6) * NEXT];
                         for (int kk = 0; kk < currentData2.Length; kk += NEXT)
                         {
-                            currentData2[kk + (int)(DATE)] = sourceTemp1[kk / NEXT * 6];
-                            currentData2[kk + (int)(OPEN)] = sourceTemp1[kk / NEXT * 6 + (int)(OPEN)];
-                            currentData2[kk + (int)(HIGH)] = sourceTemp1[kk / NEXT * 6 + (int)(HIGH)];
-                            currentData2[kk + (int)(LOW)] = sourceTemp1[kk / NEXT * 6 + (int)(LOW)];
-                            currentData2[kk + (int)(CLOSE)] = sourceTemp1[kk / NEXT * 6 + (int)(CLOSE)];
-                            currentData2[kk + (int)(DATE) + (int)(AMOUNT)] = sourceTemp1[kk / NEXT * 6 + (int)(AMOUNT)];
+                            currentData2[kk + DATE] = sourceTemp1[kk / NEXT * 6];
+                            currentData2[kk + OPEN] = sourceTemp1[kk / NEXT * 6 + OPEN];
+                            currentData2[kk + HIGH] = sourceTemp1[kk / NEXT * 6 + HIGH];
+                            currentData2[kk + LOW] = sourceTemp1[kk / NEXT * 6 + LOW];
+                            currentData2[kk + CLOSE] = sourceTemp1[kk / NEXT * 6 + CLOSE];
+                            currentData2[kk + DATE + AMOUNT] = sourceTemp1[kk / NEXT * 6 + AMOUNT];
                             // The file holds no ENERGY value, so it is zeroed instead of left over
                             // from another source.
-                            currentData2[kk + (int)(DATE) + (int)(ENERGY)] = 0;
+                            currentData2[kk + DATE + ENERGY] = 0;
                         }
 
                         {
@@ -332,7 +330,7 @@ namespace stockChartUser
 
                                 // A close strictly below the last SAR value is a sell. A close
                                 // equal to the SAR counts as buy.
-                                if (data[data.Length - NEXT + (int)CLOSE] < sar[sar.Length - 1])
+                                if (data[data.Length - NEXT + CLOSE] < sar[sar.Length - 1])
                                 {
                                     label86.Text = sellString;
                                     label86.ForeColor = Color.Green;
@@ -369,7 +367,7 @@ namespace stockChartUser
                                     label41.ForeColor = Color.Green;
                                 }
 
-                                if (data[data.Length - NEXT + (int)CLOSE] < sar[sar.Length - 1])
+                                if (data[data.Length - NEXT + CLOSE] < sar[sar.Length - 1])
                                 {
                                     label87.Text = sellString;
                                     label87.ForeColor = Color.Green;
@@ -405,7 +403,7 @@ namespace stockChartUser
                                     label42.ForeColor = Color.Green;
                                 }
 
-                                if (data[data.Length - NEXT + (int)CLOSE] < sar[sar.Length - 1])
+                                if (data[data.Length - NEXT + CLOSE] < sar[sar.Length - 1])
                                 {
                                     label88.Text = sellString;
                                     label88.ForeColor = Color.Green;
@@ -444,13 +442,13 @@ namespace stockChartUser
                         currentData2 = new long[(sourceTemp1.Length / 6) * NEXT];
                         for (int kk = 0; kk < currentData2.Length; kk += NEXT)
                         {
-                            currentData2[kk + (int)(DATE)] = sourceTemp1[kk / NEXT * 6];
-                            currentData2[kk + (int)(OPEN)] = sourceTemp1[kk / NEXT * 6 + (int)(OPEN)];
-                            currentData2[kk + (int)(HIGH)] = sourceTemp1[kk / NEXT * 6 + (int)(HIGH)];
-                            currentData2[kk + (int)(LOW)] = sourceTemp1[kk / NEXT * 6 + (int)(LOW)];
-                            currentData2[kk + (int)(CLOSE)] = sourceTemp1[kk / NEXT * 6 + (int)(CLOSE)];
-                            currentData2[kk + (int)(DATE) + (int)(AMOUNT)] = sourceTemp1[kk / NEXT * 6 + (int)(AMOUNT)];
-                            currentData2[kk + (int)(DATE) + (int)(ENERGY)] = 0;
+                            currentData2[kk + DATE] = sourceTemp1[kk / NEXT * 6];
+                            currentData2[kk + OPEN] = sourceTemp1[kk / NEXT * 6 + OPEN];
+                            currentData2[kk + HIGH] = sourceTemp1[kk / NEXT * 6 + HIGH];
+                            currentData2[kk + LOW] = sourceTemp1[kk / NEXT * 6 + LOW];
+                            currentData2[kk + CLOSE] = sourceTemp1[kk / NEXT * 6 + CLOSE];
+                            currentData2[kk + DATE + AMOUNT] = sourceTemp1[kk / NEXT * 6 + AMOUNT];
+                            currentData2[kk + DATE + ENERGY] = 0;
                         }
 
                         {
@@ -490,7 +488,7 @@ namespace stockChartUser
 
                                             // Same rule as the day block: strictly below the SAR
                                             // is a sell, and equal is a buy.
-                                            if (data[data.Length - NEXT + (int)CLOSE] < sar[sar.Length - 1])
+                                            if (data[data.Length - NEXT + CLOSE] < sar[sar.Length - 1])
                                             {
                                                 label132.Text = sellString;
                                                 label132.ForeColor = Color.Green;
@@ -525,7 +523,7 @@ namespace stockChartUser
                                                 label117.ForeColor = Color.Green;
                                             }
 
-                                            if (data[data.Length - NEXT + (int)CLOSE] < sar[sar.Length - 1])
+                                            if (data[data.Length - NEXT + CLOSE] < sar[sar.Length - 1])
                                             {
                                                 label120.Text = sellString;
                                                 label120.ForeColor = Color.Green;
@@ -560,7 +558,7 @@ namespace stockChartUser
                                                 label110.ForeColor = Color.Green;
                                             }
 
-                                            if (data[data.Length - NEXT + (int)CLOSE] < sar[sar.Length - 1])
+                                            if (data[data.Length - NEXT + CLOSE] < sar[sar.Length - 1])
                                             {
                                                 label114.Text = sellString;
                                                 label114.ForeColor = Color.Green;
@@ -595,7 +593,7 @@ namespace stockChartUser
                                                 label125.ForeColor = Color.Green;
                                             }
 
-                                            if (data[data.Length - NEXT + (int)CLOSE] < sar[sar.Length - 1])
+                                            if (data[data.Length - NEXT + CLOSE] < sar[sar.Length - 1])
                                             {
                                                 label128.Text = sellString;
                                                 label128.ForeColor = Color.Green;
@@ -660,7 +658,7 @@ namespace stockChartUser
                                         label50.ForeColor = Color.Green;
                                     }
 
-                                    if (data[data.Length - NEXT + (int)CLOSE] < sar[sar.Length - 1])
+                                    if (data[data.Length - NEXT + CLOSE] < sar[sar.Length - 1])
                                     {
                                         label51.Text = sellString;
                                         label51.ForeColor = Color.Green;
@@ -695,7 +693,7 @@ namespace stockChartUser
                                         label47.ForeColor = Color.Green;
                                     }
 
-                                    if (data[data.Length - NEXT + (int)CLOSE] < sar[sar.Length - 1])
+                                    if (data[data.Length - NEXT + CLOSE] < sar[sar.Length - 1])
                                     {
                                         label48.Text = sellString;
                                         label48.ForeColor = Color.Green;
@@ -730,7 +728,7 @@ namespace stockChartUser
                                         label44.ForeColor = Color.Green;
                                     }
 
-                                    if (data[data.Length - NEXT + (int)CLOSE] < sar[sar.Length - 1])
+                                    if (data[data.Length - NEXT + CLOSE] < sar[sar.Length - 1])
                                     {
                                         label45.Text = sellString;
                                         label45.ForeColor = Color.Green;
@@ -765,7 +763,7 @@ namespace stockChartUser
                                         label57.ForeColor = Color.Green;
                                     }
 
-                                    if (data[data.Length - NEXT + (int)CLOSE] < sar[sar.Length - 1])
+                                    if (data[data.Length - NEXT + CLOSE] < sar[sar.Length - 1])
                                     {
                                         label53.Text = sellString;
                                         label53.ForeColor = Color.Green;
@@ -800,7 +798,7 @@ namespace stockChartUser
                                         label92.ForeColor = Color.Green;
                                     }
 
-                                    if (data[data.Length - NEXT + (int)CLOSE] < sar[sar.Length - 1])
+                                    if (data[data.Length - NEXT + CLOSE] < sar[sar.Length - 1])
                                     {
                                         label91.Text = sellString;
                                         label91.ForeColor = Color.Green;
@@ -835,7 +833,7 @@ namespace stockChartUser
                                         label94.ForeColor = Color.Green;
                                     }
 
-                                    if (data[data.Length - NEXT + (int)CLOSE] < sar[sar.Length - 1])
+                                    if (data[data.Length - NEXT + CLOSE] < sar[sar.Length - 1])
                                     {
                                         label93.Text = sellString;
                                         label93.ForeColor = Color.Green;
@@ -870,7 +868,7 @@ namespace stockChartUser
                                         label98.ForeColor = Color.Green;
                                     }
 
-                                    if (data[data.Length - NEXT + (int)CLOSE] < sar[sar.Length - 1])
+                                    if (data[data.Length - NEXT + CLOSE] < sar[sar.Length - 1])
                                     {
                                         label97.Text = sellString;
                                         label97.ForeColor = Color.Green;
@@ -905,7 +903,7 @@ namespace stockChartUser
                                         label101.ForeColor = Color.Green;
                                     }
 
-                                    if (data[data.Length - NEXT + (int)CLOSE] < sar[sar.Length - 1])
+                                    if (data[data.Length - NEXT + CLOSE] < sar[sar.Length - 1])
                                     {
                                         label100.Text = sellString;
                                         label100.ForeColor = Color.Green;
@@ -940,7 +938,7 @@ namespace stockChartUser
                                         label103.ForeColor = Color.Green;
                                     }
 
-                                    if (data[data.Length - NEXT + (int)CLOSE] < sar[sar.Length - 1])
+                                    if (data[data.Length - NEXT + CLOSE] < sar[sar.Length - 1])
                                     {
                                         label102.Text = sellString;
                                         label102.ForeColor = Color.Green;
@@ -975,7 +973,7 @@ namespace stockChartUser
                                         label106.ForeColor = Color.Green;
                                     }
 
-                                    if (data[data.Length - NEXT + (int)CLOSE] < sar[sar.Length - 1])
+                                    if (data[data.Length - NEXT + CLOSE] < sar[sar.Length - 1])
                                     {
                                         label105.Text = sellString;
                                         label105.ForeColor = Color.Green;

@@ -202,15 +202,15 @@ namespace stockChartUser
                     }
                     else if (m2 < 0)//像　　正的斜率/
                     {
-                        int temp05 = (int)((float)(x1 * y2 - x2 * y1) / (float)(x1 - x2));
-                        int temp06 = (int)((float)(x2 * y1 - x1 * y2) / (float)(y1 - y2));
-                        g.DrawLine(pen, 0, temp05, temp06, 0);
+                        int yAtLeft = (int)((float)(x1 * y2 - x2 * y1) / (float)(x1 - x2));
+                        int xAtEdge = (int)((float)(x2 * y1 - x1 * y2) / (float)(y1 - y2));
+                        g.DrawLine(pen, 0, yAtLeft, xAtEdge, 0);
                     }
                     else//像 負的斜率 ＼
                     {
-                        int temp05 = (int)((float)(x1 * y2 - x2 * y1) / (float)(x1 - x2));
-                        int temp06 = (int)((float)((height - y1) * (x2 - x1)) / (float)(y2 - y1)) + x1;
-                        g.DrawLine(pen, 0, temp05, temp06, height);
+                        int yAtLeft = (int)((float)(x1 * y2 - x2 * y1) / (float)(x1 - x2));
+                        int xAtEdge = (int)((float)((height - y1) * (x2 - x1)) / (float)(y2 - y1)) + x1;
+                        g.DrawLine(pen, 0, yAtLeft, xAtEdge, height);
                     }
                 }
             }

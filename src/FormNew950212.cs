@@ -56,10 +56,10 @@ namespace stockChartUser
                 {
                     long[] tempAry = readLongFile("data/fast/IDXWT.dat");
                                         
-                    // Records in this file are six longs, so this reads field 4 of the last record
+                    // Records in this file are six longs, so this reads the CLOSE field of the last record
                     // and of the one before; the difference is the latest index change.
-                    long close = tempAry[tempAry.Length - 6 + 4];
-                    long change = close - tempAry[tempAry.Length - 12 + 4];
+                    long close = tempAry[tempAry.Length - 6 + CLOSE];
+                    long change = close - tempAry[tempAry.Length - 12 + CLOSE];
                     // A zero change is shown as a rise.
                     if (change >= 0)
                     {
@@ -357,13 +357,13 @@ namespace stockChartUser
             // months beyond that space are dropped.
             long[] result = new long[data.Length / 5];
             int indexOfResult = -1;
-            int currentWeek = -1;
-            int lastWeek = -1;
+            int currentMonth = -1;
+            int lastMonth = -1;
             for (int i = 0; i < data.Length; i += NEXT)
             {
-                lastWeek = currentWeek;
-                currentWeek = (int)((data[i] / 100) % 100);
-                if (currentWeek != lastWeek)
+                lastMonth = currentMonth;
+                currentMonth = (int)((data[i] / 100) % 100);
+                if (currentMonth != lastMonth)
                 {
                     if ((indexOfResult + 1) * NEXT + AMOUNT >= result.Length)
                     {
