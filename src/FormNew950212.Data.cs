@@ -29,7 +29,7 @@ namespace stockChartUser
             }
         }
 
-        // 一分線時期貨改稱 WTXc11（3.cs、4.cs），資料庫與日線檔仍是 WTXc1
+        // 一分線時期貨改稱 WTXc11（showRecommend、showRecommend_OLD_NEW），資料庫與日線檔仍是 WTXc1
         private string getDataCode(string code)
         {
             return "WTXc11".Equals(code) ? "WTXc1" : code;
@@ -74,7 +74,7 @@ namespace stockChartUser
         }
 
         /// <summary>
-        /// 每筆 6 個 long 的檔案格式轉成每筆 NEXT 個，ENERGY 為 0（檔案沒有這一欄，同 3.cs、4.cs 的轉換）。
+        /// 每筆 6 個 long 的檔案格式轉成每筆 NEXT 個，ENERGY 為 0（檔案沒有這一欄，同 showRecommend、showRecommend_OLD_NEW 的轉換）。
         /// </summary>
         private long[] transferOldEzdataToNewForm(long[] source)
         {
@@ -87,7 +87,7 @@ namespace stockChartUser
         }
 
         /// <summary>
-        /// 筆數不到慢線長度加 3 時，在最前面補第一筆的複本，讓均線與訊號有足夠的筆數（呼叫處 cs:150 的條件）。
+        /// 筆數不到慢線長度加 3 時，在最前面補第一筆的複本，讓均線與訊號有足夠的筆數（呼叫處 setNewStockForPowerKLine_OLD 的條件）。
         /// </summary>
         private long[] transferOldEzdataToNewFormForDataTooShort(long[] source)
         {
@@ -95,7 +95,7 @@ namespace stockChartUser
         }
 
         /// <summary>
-        /// 一分鐘資料不經 cs:150 的筆數判斷，開盤初期筆數太少時同樣在前面補足。
+        /// 一分鐘資料不經 setNewStockForPowerKLine_OLD 的筆數判斷，開盤初期筆數太少時同樣在前面補足。
         /// </summary>
         private long[] transferOldEzdataToNewFormForFutureOneMinute(long[] source)
         {

@@ -83,7 +83,7 @@ namespace stockChartUserUpdate
                 WriteDat("data/MIN5/" + code + ".dat", FiveMinuteBars(min1Today));
                 if (code == "IDXWT")
                     WriteDat("data/fast/IDXWT.dat", dayHistory.Concat(new[] { todayRecord }));
-                // 一分鐘模式（MIN1_DATA）下 WTXc 家族讀完檔後代號改成 WTXc11（3.cs:61-65、4.cs:245-263），
+                // 一分鐘模式（MIN1_DATA）下 WTXc 家族讀完檔後代號改成 WTXc11（showRecommend、showRecommend_OLD_NEW），
                 // 之後依 currentStockNo 重讀的圖表便找 WTXc11：這裡放台指期的一分鐘 K 線（第一根 % 10000 == 846）
                 if (code == "WTXc1")
                 {
