@@ -31,7 +31,6 @@ namespace stockChartUser
                 Graphics graphc_month = Graphics.FromImage(backImgMonth);
 
                 int WIDTH = 1;
-                int showDays = backImg_powerKLine.Width/(kLineWidth+gapWidth);
 
                 // This starts at the last whole record, moved back DAYSHIFT records; yCount is a
                 // long index and yCount/NEXT is the record number used for J and the averages.

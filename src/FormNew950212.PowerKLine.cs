@@ -51,7 +51,6 @@ namespace stockChartUser {
                 // The volume bar starts this many pixels above its top value, so even a
                 // zero-height bar shows as a 2-pixel bar.
                 const int backGroundAmount = 2;
-                int backGroundKLine = backImg_powerKLine.Width / (kLineWidth + gapWidth);
                 // yCount is the start of the newest record drawn. DAYSHIFT whole records at the
                 // end are skipped. For example, with y.Length 700 and DAYSHIFT 2, yCount = 700 - 7
                 // - 14 = 679, which is record 97.

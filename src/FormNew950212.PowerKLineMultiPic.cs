@@ -45,7 +45,6 @@ namespace stockChartUser
                 // Each bar takes NEXT consecutive entries in y and currentData, read here at DATE,
                 // OPEN, CLOSE and AMOUNT. yCount moves in steps of NEXT, and yCount / NEXT is
                 // the bar number used by the average arrays. For example, yCount 140 is bar 20.
-                int numberToDisplay = backImg_powerKLine.Width / (kLineWidth + gapWidth);
                 int index;
                 // yCount starts at the first entry of the newest record, moved left by DAYSHIFT
                 // bars. For example, with 700 entries (100 bars) and DAYSHIFT 2, it starts at 700
@@ -113,11 +112,11 @@ namespace stockChartUser
                     if (yAvgFast[yCount / NEXT] > yAvgSlow[yCount / NEXT])
                     {
 
-                        System.Drawing.Rectangle orange = new System.Drawing.Rectangle(index,
+                        System.Drawing.Rectangle rectPower = new System.Drawing.Rectangle(index,
                         yAvgSlow[yCount / NEXT],
                         kLineWidth,
                         (-(yAvgSlow[yCount / NEXT])) + (yAvgFast[yCount / NEXT]));
-                        brush = new System.Drawing.Drawing2D.LinearGradientBrush(orange,
+                        brush = new System.Drawing.Drawing2D.LinearGradientBrush(rectPower,
                             System.Drawing.Color.LawnGreen,
                             System.Drawing.Color.LightGreen,
                             60);
@@ -136,36 +135,36 @@ namespace stockChartUser
                                 // never read for bar 0.
                                 if ((yCount / NEXT) >= 1 && currentDataNDayAvgSlow[yCount / NEXT] - currentDataNDayAvgFast[yCount / NEXT] < currentDataNDayAvgSlow[(yCount / NEXT) - 1] - currentDataNDayAvgFast[(yCount / NEXT) - 1])
                                 {
-                                    orange = new System.Drawing.Rectangle(index,
+                                    rectPower = new System.Drawing.Rectangle(index,
                                             yAvgSlow[yCount / NEXT],
                                             kLineWidth,
                                             (-(yAvgSlow[yCount / NEXT])) + (yAvgFast[yCount / NEXT]));
                                     brush = new System.Drawing.Drawing2D.LinearGradientBrush(
-                                        orange,
+                                        rectPower,
                                         System.Drawing.Color.DarkGreen,
                                         System.Drawing.Color.DarkGreen,
                                         60);
-                                    graph.FillRectangle(brush, orange);
+                                    graph.FillRectangle(brush, rectPower);
                                 }
                                 else
                                 {
-                                    orange = new System.Drawing.Rectangle(index,
+                                    rectPower = new System.Drawing.Rectangle(index,
                                             yAvgSlow[yCount / NEXT],
                                             kLineWidth,
                                             (-(yAvgSlow[yCount / NEXT])) + (yAvgFast[yCount / NEXT]));
                                     brush = new System.Drawing.Drawing2D.LinearGradientBrush(
-                                        orange,
+                                        rectPower,
                                         System.Drawing.Color.LightGreen,
                                         System.Drawing.Color.LightGreen,
                                         60);
-                                    graph.FillRectangle(brush, orange);
+                                    graph.FillRectangle(brush, rectPower);
                                 }
                             }
                             else
                             {
                                 // Default filled band: a light-green gradient built from the same
                                 // rectangle.
-                                graph.FillRectangle(brush, orange);
+                                graph.FillRectangle(brush, rectPower);
                             }
                         }
                         else
@@ -175,19 +174,19 @@ namespace stockChartUser
                                 writeRegistyKey("ifchangePowerKLine", "yes");
                                 if ((yCount / NEXT) >= 1 && currentDataNDayAvgSlow[yCount / NEXT] - currentDataNDayAvgFast[yCount / NEXT] < currentDataNDayAvgSlow[(yCount / NEXT) - 1] - currentDataNDayAvgFast[(yCount / NEXT) - 1])
                                 {
-                                    orange = new System.Drawing.Rectangle(index,
+                                    rectPower = new System.Drawing.Rectangle(index,
                                             yAvgSlow[yCount / NEXT],
                                             kLineWidth,
                                             (-(yAvgSlow[yCount / NEXT])) + (yAvgFast[yCount / NEXT]));
-                                    graph.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.DarkGreen), orange);
+                                    graph.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.DarkGreen), rectPower);
                                 }
                                 else
                                 {
-                                    orange = new System.Drawing.Rectangle(index,
+                                    rectPower = new System.Drawing.Rectangle(index,
                                             yAvgSlow[yCount / NEXT],
                                             kLineWidth,
                                             (-(yAvgSlow[yCount / NEXT])) + (yAvgFast[yCount / NEXT]));
-                                    graph.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.LightGreen), orange);
+                                    graph.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.LightGreen), rectPower);
                                 }
                             }
                             else
@@ -198,12 +197,12 @@ namespace stockChartUser
                                 if (multiColorLightorDark)
                                 {
                                     graph.DrawRectangle(new System.Drawing.Pen(
-                                    System.Drawing.Color.Green, 1), orange);
+                                    System.Drawing.Color.Green, 1), rectPower);
                                 }
                                 else
                                 {
                                     graph.DrawRectangle(new System.Drawing.Pen(
-                                    System.Drawing.Color.DarkGreen, 1), orange);
+                                    System.Drawing.Color.DarkGreen, 1), rectPower);
                                 }
                             }
                         }
@@ -211,12 +210,12 @@ namespace stockChartUser
                     else if (yAvgFast[yCount / NEXT] < yAvgSlow[yCount / NEXT])
                     {
 
-                        System.Drawing.Rectangle orange = new System.Drawing.Rectangle(index,
+                        System.Drawing.Rectangle rectPower = new System.Drawing.Rectangle(index,
                         yAvgFast[yCount / NEXT],
                         kLineWidth,
                         (yAvgSlow[yCount / NEXT]) - (yAvgFast[yCount / NEXT]));
                         brush = new System.Drawing.Drawing2D.LinearGradientBrush(
-                                orange,
+                                rectPower,
                                 System.Drawing.Color.Pink,
                                 System.Drawing.Color.Red,
                                 60);
@@ -230,34 +229,34 @@ namespace stockChartUser
                                 // shrunk since the bar to the left, and light pink otherwise.
                                 if ((yCount / NEXT) >= 1 && currentDataNDayAvgFast[yCount / NEXT] - currentDataNDayAvgSlow[yCount / NEXT] < currentDataNDayAvgFast[(yCount / NEXT) - 1] - currentDataNDayAvgSlow[(yCount / NEXT) - 1])
                                 {
-                                    orange = new System.Drawing.Rectangle(index,
+                                    rectPower = new System.Drawing.Rectangle(index,
                                             yAvgFast[yCount / NEXT],
                                             kLineWidth,
                                             (yAvgSlow[yCount / NEXT]) - (yAvgFast[yCount / NEXT]));
                                     brush = new System.Drawing.Drawing2D.LinearGradientBrush(
-                                        orange,
+                                        rectPower,
                                         System.Drawing.Color.DarkRed,
                                         System.Drawing.Color.DarkRed,
                                         60);
-                                    graph.FillRectangle(brush, orange);
+                                    graph.FillRectangle(brush, rectPower);
                                 }
                                 else
                                 {
-                                    orange = new System.Drawing.Rectangle(index,
+                                    rectPower = new System.Drawing.Rectangle(index,
                                             yAvgFast[yCount / NEXT],
                                             kLineWidth,
                                             (yAvgSlow[yCount / NEXT]) - (yAvgFast[yCount / NEXT]));
                                     brush = new System.Drawing.Drawing2D.LinearGradientBrush(
-                                        orange,
+                                        rectPower,
                                         System.Drawing.Color.LightPink,
                                         System.Drawing.Color.LightPink,
                                         60);
-                                    graph.FillRectangle(brush, orange);
+                                    graph.FillRectangle(brush, rectPower);
                                 }
                             }
                             else
                             {
-                                graph.FillRectangle(brush, orange);
+                                graph.FillRectangle(brush, rectPower);
                             }
                         }
                         else
@@ -267,21 +266,21 @@ namespace stockChartUser
                                 writeRegistyKey("ifchangePowerKLine", "yes");
                                 if ((yCount / NEXT) >= 1 && currentDataNDayAvgFast[yCount / NEXT] - currentDataNDayAvgSlow[yCount / NEXT] < currentDataNDayAvgFast[(yCount / NEXT) - 1] - currentDataNDayAvgSlow[(yCount / NEXT) - 1])
                                 {
-                                    orange = new System.Drawing.Rectangle(index,
+                                    rectPower = new System.Drawing.Rectangle(index,
                                             yAvgFast[yCount / NEXT],
                                             kLineWidth,
                                             (yAvgSlow[yCount / NEXT]) - (yAvgFast[yCount / NEXT]));
                                     graph.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.DarkRed),
-                                        orange);
+                                        rectPower);
                                 }
                                 else
                                 {
-                                    orange = new System.Drawing.Rectangle(index,
+                                    rectPower = new System.Drawing.Rectangle(index,
                                             yAvgFast[yCount / NEXT],
                                             kLineWidth,
                                             (yAvgSlow[yCount / NEXT]) - (yAvgFast[yCount / NEXT]));
                                     graph.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.LightPink),
-                                        orange);
+                                        rectPower);
                                 }
                             }
                             else
@@ -289,12 +288,12 @@ namespace stockChartUser
                                 if (multiColorLightorDark)
                                 {
                                     graph.DrawRectangle(new System.Drawing.Pen(
-                                    System.Drawing.Color.Red), orange);
+                                    System.Drawing.Color.Red), rectPower);
                                 }
                                 else
                                 {
                                     graph.DrawRectangle(new System.Drawing.Pen(
-                                    System.Drawing.Color.DarkRed), orange);
+                                    System.Drawing.Color.DarkRed), rectPower);
                                 }
                             }
                         }

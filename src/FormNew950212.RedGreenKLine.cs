@@ -43,11 +43,6 @@ namespace stockChartUser
 
 
 
-				// This is how many bars fit across the image. The loop below is limited by s and
-				// yCount, not by this value.
-				int redAndGreenKLineLength
-					= backImg_redAndGreenKline.Width /
-					(kLineWidth + gapWidth);
 				// y and currentData store seven values per bar: date, open, high, low, close,
 				// amount, and one more. yCount is the offset of the newest bar drawn. The last
 				// DAYSHIFT bars and one extra block of seven are skipped. For example, with
@@ -545,9 +540,9 @@ namespace stockChartUser
 					if (drawBIAS_BALL)
 					{
 						//单日乖离率=(当日收盘价 - 当日平均成本.Avg_A)/当日平均成本.Avg_A
-						double m5 = currentData[yCount + CLOSE] * 100;
-						double m20 = currentDataNDayAvgFast[yCount / NEXT];
-						double bias = (m5 - m20) / m20;
+						double close = currentData[yCount + CLOSE] * 100;
+						double average = currentDataNDayAvgFast[yCount / NEXT];
+						double bias = (close - average) / average;
 						if (bias > 0.03)
 						{
 							PointF[] pf = new PointF[3];
